@@ -1,0 +1,19 @@
+using CNCReportPlus.Models;
+using CNCReportPlus.Properties;
+using CNCReportPlus.Services;
+
+namespace CNCReportPlus.Services {
+    public class ResourceReaderService : SingletonBehaviour<ResourceReaderService> {
+        public static Result<string> GetString(string name) {
+            try {
+                // Any exception from the resource lookup becomes a failure result instead of
+                // propagating.
+                return Result.Ok(Resources.ResourceManager.GetString(name));
+            } catch {
+                // The message carries the requested name so callers can report which resource
+                // failed.
+                return Result.Fail<string>("Missing resource " + name + " ");
+            }
+        }
+    }
+}

@@ -1,0 +1,309 @@
+using pelnetro;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Linq;
+using CNC_Programlama;
+
+namespace CNCReportPlus
+{
+    /// <summary>
+    /// Mirrors control state between the form registered in Application.OpenForms as "MainView" and
+    /// another form with controls of the same names, translating visible text on the way.
+    /// </summary>
+    class equal_Controls
+    {
+
+        #region datagridview flip
+        /// <summary>
+        /// Rebuilds the clone grid from the main grid's columns and cell values. The direction flag
+        /// chooses whether headers are translated to or from English.
+        /// </summary>
+        private void CopyAll(DataGridView mainDataGridView, DataGridView cloneDataGridView, bool toMAinView)
+        {
+
+
+            // Allow the user to add rows.
+            cloneDataGridView.AllowUserToAddRows = true;
+
+            // Columns are cleared first so repeated calls do not stack duplicate column sets.
+            cloneDataGridView.Columns.Clear();
+            cloneDataGridView.Refresh();
+            cloneDataGridView.DataSource = null;
+
+            DataGridViewRow rowtemplate = new DataGridViewRow();
+
+
+            // Order the original columns by their display indices.
+            List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn column in mainDataGridView.Columns)
+                columns.Add(column);
+            // Columns are added in display order, so the copy shows them as the user arranged them
+            // and not in their creation order.
+            columns = columns.OrderBy(c => c.DisplayIndex).ToList();
+
+            // Add clones of the columns to the clone DataGridView in
+            // the same order that they appeared in the main DataGridView.
+            for (int i = 0; i < columns.Count; i++)
+            {
+                // Cloned columns keep type, width and style, and only the header text is replaced.
+                int colIndex = cloneDataGridView.Columns.Add(
+                    columns[i].Clone() as DataGridViewColumn);
+
+                if (!toMAinView)
+                {
+                    cloneDataGridView.Columns[colIndex].HeaderText = translate_Lang.translate_to_English(columns[i].HeaderText);
+                }
+                else
+                {
+                    cloneDataGridView.Columns[colIndex].HeaderText = translate_Lang.translate_from_English(columns[i].HeaderText);
+                }
+            }
+
+            rowtemplate = new DataGridViewRow();
+
+            // Adding data rows
+            for (int i = 0; i < mainDataGridView.Rows.Count; i++)
+            {
+                // Row.Clone copies the row's structure but not its cell values, so the loop below
+                // copies each value by position.
+                rowtemplate = (DataGridViewRow)mainDataGridView.Rows[i].Clone();
+                int n = 0;
+                foreach (DataGridViewCell dataGridViewCell in mainDataGridView.Rows[i].Cells)
+                {
+                    rowtemplate.Cells[n].Value = dataGridViewCell.Value;
+                    n++;
+                }
+                // The add-row setting is enabled before this point and disabled afterwards, which
+                // frames the row additions.
+                cloneDataGridView.Rows.Add(rowtemplate);
+            }
+
+            // Disable the ability for the user to adding rows.
+            cloneDataGridView.AllowUserToAddRows = false;
+            cloneDataGridView.Refresh();
+
+        }
+
+        /// <summary>
+        /// Replaces the target list's items with translated copies of the main list's item texts.
+        /// Only the text is carried over.
+        /// </summary>
+        public void copyListView(ListView mainList, ListView targetList, bool toMAinView)
+        {
+            // Update is suspended so the clear-and-refill does not redraw after every item.
+            targetList.BeginUpdate();
+            targetList.Items.Clear();
+
+            foreach (ListViewItem itemList in mainList.Items)
+            {
+                ListViewItem list = new ListViewItem();
+                list.Text = itemList.Text;
+
+                if (!toMAinView)
+                {
+                    list.Text = translate_Lang.translate_to_English(list.Text);
+                }
+                else
+                {
+                    list.Text = translate_Lang.translate_from_English(list.Text);
+                }
+                targetList.Items.Add((ListViewItem)list.Clone());
+            }
+            targetList.EndUpdate();
+        }
+        #endregion
+
+        /// <summary>
+        /// Pulls state from "MainView" into the given form, translating to English. This throws if
+        /// "MainView" is not open.
+        /// </summary>
+        public void equal(Form targetForm)
+        {           
+            Form sourceForm = Application.OpenForms["MainView"];
+            // Ana formdaki GroupBox_cost'u bul
+            if (targetForm.Controls.Find("groupBox_cost", true).Length > 0)
+            {
+                // The cost group is handled on its own because Controls on a form only enumerates
+                // top-level children, so its nested controls would otherwise be skipped.
+                GroupBox groupBox_cost = (GroupBox)targetForm.Controls.Find("groupBox_cost", true).First();
+                // GroupBox_cost'daki kontrolleri kopyala
+                foreach (Control control in groupBox_cost.Controls)
+                {
+                    // Aynı isimdeki kontrolü kaynak formda bul
+                    if (sourceForm.Controls.Find(control.Name, true).Length > 0)
+                    {
+                        // A name match is assumed to be the same control type; the casts below
+                        // throw if the types differ.
+                        Control sourceControl = sourceForm.Controls.Find(control.Name, true).First();                  
+                        control.Text = sourceControl.Text;
+                        control.Enabled = sourceControl.Enabled;
+                        if (control is CheckBox)
+                        {
+                            ((CheckBox)control).Checked = ((CheckBox)sourceControl).Checked;
+                        }                        
+                        else if (control is TextBox)
+                        {
+                            ((TextBox)control).TextAlign = ((TextBox)sourceControl).TextAlign;     
+                            ((TextBox)control).ReadOnly = ((TextBox)sourceControl).ReadOnly;
+                        }
+                    }
+                }
+            }
+            // Ana formdaki kontrolleri kopyala
+            foreach (Control control in targetForm.Controls)
+            {
+                // A recursive search lets a top-level control here match a nested control of the
+                // same name in the source form.
+                Control[] sourceControlss = sourceForm.Controls.Find(control.Name, true);
+                // Aynı isimdeki kontrolleri kaynak formda bul
+                if (sourceControlss.Length > 0)
+                {
+                    Control sourceControl = sourceControlss[0];
+
+                    // Reflection checks for the property on the runtime type before copying it.
+                    if (HasProperty(control, "Text"))
+                    {
+                        control.Text = sourceControl.Text;//Eğer "Text" özelliği varsa işlem yap
+                    }
+
+                    if (HasProperty(control, "Enabled"))
+                    {
+                        control.Enabled = sourceControl.Enabled;//Eğer "Enabled" özelliği varsa işlem yap
+                    }
+                    if (control is CheckBox)
+                    {
+                        ((CheckBox)control).Checked = ((CheckBox)sourceControl).Checked;
+                    }
+                    else if (control is TrackBar)
+                    {
+                        ((TrackBar)control).Value = ((TrackBar)sourceControl).Value;
+                    }
+                    else if (control is TextBox)
+                    {
+                        ((TextBox)control).TextAlign = ((TextBox)sourceControl).TextAlign;
+                        ((TextBox)control).ReadOnly = ((TextBox)sourceControl).ReadOnly;
+                    }
+                    else if (control is ComboBox)
+                    {
+                        ((ComboBox)control).Items.Clear();
+                        ((ComboBox)control).Text = ((ComboBox)sourceControl).Text;
+                        ((ComboBox)control).Items.AddRange(((ComboBox)sourceControl).Items.Cast<object>().ToArray());
+                        ((ComboBox)control).SelectedItem = ((ComboBox)sourceControl).SelectedItem; 
+                    }
+                    else if (control is DataGridView)
+                    {
+                        // The array element is never null, because Length > 0 has already been
+                        // checked.
+                        if (sourceControl != null)
+                        {
+                            CopyAll((DataGridView)sourceControl, (DataGridView)control, false);
+                        }
+                    }
+                    else if (control is ListView)
+                    {                        
+                            copyListView((ListView)sourceControl, (ListView)control, false);                 
+                    }
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Reverse of equal: pushes the given form's state back into "MainView", translating from
+        /// English.
+        /// </summary>
+        public void equal_main(Form sourceForm)
+        {
+            Form targetForm = Application.OpenForms["MainView"];
+
+            // Ana formdaki GroupBox_cost'u bul
+            if (targetForm.Controls.Find("groupBox_cost", true).Length > 0)
+            {
+                // The existence check is made on MainView, but the group is taken from the source
+                // form; First throws if the source form lacks that group.
+                GroupBox groupBox_cost = (GroupBox)sourceForm.Controls.Find("groupBox_cost", true).First();
+
+                // GroupBox_cost'daki kontrolleri kopyala
+                foreach (Control control in groupBox_cost.Controls)
+                {
+                    // Aynı isimdeki kontrolü kaynak formda bul
+                    if (targetForm.Controls.Find(control.Name, true).Length > 0)
+                    {
+                        Control equlecontrol = targetForm.Controls.Find(control.Name, true).First();
+                        equlecontrol.Text = control.Text;
+                        equlecontrol.Enabled = control.Enabled;
+                        if (control is CheckBox)
+                        {
+                            ((CheckBox)equlecontrol).Checked = ((CheckBox)control).Checked;
+                        }                       
+                        else if (control is TextBox)
+                        {
+                            ((TextBox)equlecontrol).TextAlign = ((TextBox)control).TextAlign;
+                            ((TextBox)equlecontrol).ReadOnly = ((TextBox)control).ReadOnly;
+                        }
+                    }
+                }
+            }
+
+            // Ana formdaki kontrolleri kopyala
+            foreach (Control control in sourceForm.Controls)
+            {
+                // Indexing [0] without a length check means every top-level control of the source
+                // form must have a same-named control in MainView, or this throws.
+                Control equlecontrol = targetForm.Controls.Find(control.Name, true)[0];
+
+                // Aynı isimdeki kontrolleri kaynak formda bul
+                Control sourceControl = sourceForm.Controls.Find(control.Name, true)[0];
+
+                if (HasProperty(equlecontrol, "Text"))
+                {
+                    equlecontrol.Text = sourceControl.Text;//Eğer "Text" özelliği varsa işlem yap
+                }
+
+                if (HasProperty(equlecontrol, "Enabled"))
+                {
+                    equlecontrol.Enabled = sourceControl.Enabled;//Eğer "Enabled" özelliği varsa işlem yap
+                }
+                if (equlecontrol is CheckBox)
+                {
+                    ((CheckBox)equlecontrol).Checked = ((CheckBox)sourceControl).Checked;
+                }
+                else if (equlecontrol is TextBox)
+                {
+                    ((TextBox)equlecontrol).TextAlign = ((TextBox)sourceControl).TextAlign;
+                    ((TextBox)equlecontrol).ReadOnly = ((TextBox)sourceControl).ReadOnly;
+                }
+                else if (equlecontrol is TrackBar)
+                {
+                    ((TrackBar)equlecontrol).Value = ((TrackBar)sourceControl).Value;
+                }
+                else if (equlecontrol is ComboBox)
+                {
+                    ((ComboBox)equlecontrol).Items.Clear();
+                    ((ComboBox)equlecontrol).Text = ((ComboBox)sourceControl).Text;
+                    ((ComboBox)equlecontrol).Items.AddRange(((ComboBox)sourceControl).Items.Cast<object>().ToArray());
+                    ((ComboBox)equlecontrol).SelectedItem = ((ComboBox)sourceControl).SelectedItem; 
+                }
+                else if (equlecontrol is DataGridView)
+                {
+                    // Passing true makes grid headers translate from English back into the main
+                    // form's language.
+                    CopyAll((DataGridView)sourceControl, (DataGridView)equlecontrol, true);
+                }
+                else if (equlecontrol is ListView)
+                {
+                    copyListView((ListView)sourceControl, (ListView)equlecontrol, true);
+                }
+            }        
+        }
+        /// <summary>
+        /// Only public instance properties are found, because GetProperty is called with a name and
+        /// no binding flags.
+        /// </summary>
+        static private bool HasProperty(Control control, string propertyName)
+        {
+            //Belirtilen isimdeki bir özelliğe sahip mi kontrol et
+            return control.GetType().GetProperty(propertyName) != null;
+        }
+    }
+}

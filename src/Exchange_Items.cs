@@ -1,9 +1,7 @@
-using pelnetro;
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
-using CNC_Programlama;
 
 
 namespace CNCReportPlus

@@ -12,8 +12,6 @@ using System.Linq;
 using CNCReportPlus.Services;
 using Mastercam.Math;
 using Mastercam.Drawing.Entities;
-using Entity = Mastercam.Support.UI.Controls.Entity;
-using Side = Mastercam.Types.Side;
 using Mastercam.Database;
 using System.Diagnostics;
 using System.Text;

@@ -21,12 +21,6 @@ namespace CNCReportPlus
     {
         #region private fields
 
-        private int rlabel;
-
-        private string maindir;
-
-        private string userdir;
-
         private string get_MechGroupDef()
         {
             // Check for Mill.
@@ -132,8 +126,8 @@ namespace CNCReportPlus
             {
                 // The image is copied into a new Bitmap and the file-backed one is disposed, so
                 // the logo file is not kept locked while the form is open.
-                using (Bitmap bitmap1 = new Bitmap(
-                                     userdir + "Norsavik CNC\\" + textBox_image_title_file_name.Text)) //// RESIM LOGO
+                using (Bitmap bitmap1 = new Bitmap(new MemoryStream(File.ReadAllBytes(
+                                     userdir + "Norsavik CNC\\" + textBox_image_title_file_name.Text)))) //// RESIM LOGO
                 {
                     pictureBox5.Image = new Bitmap(bitmap1);
                 }
@@ -180,40 +174,40 @@ namespace CNCReportPlus
             Directory.CreateDirectory(path);
             if (!File.Exists(path2 + "\\setup_sheet_mill.rpx"))
             {
-                File.WriteAllBytes(path2 + "\\setup_sheet_mill.rpx", Resources.setup_sheet_mill);
+                File.WriteAllBytes(path2 + "\\setup_sheet_mill.rpx", Properties.Resources.setup_sheet_mill);
             }
             if (!File.Exists(path2 + "\\setup_sheet_lathe.rpx"))
             {
-                File.WriteAllBytes(path2 + "\\setup_sheet_lathe.rpx", Resources.setup_sheet_lathe);
+                File.WriteAllBytes(path2 + "\\setup_sheet_lathe.rpx", Properties.Resources.setup_sheet_lathe);
             }
             if (!File.Exists(path2 + "\\setup_sheet_mt.rpx"))
             {
-                File.WriteAllBytes(path2 + "\\setup_sheet_mt.rpx", Resources.setup_sheet_mt);
+                File.WriteAllBytes(path2 + "\\setup_sheet_mt.rpx", Properties.Resources.setup_sheet_mt);
             }
             if (!File.Exists(path + "\\excel_report.xlsx"))
             {
-                File.WriteAllBytes(path + "\\excel_report.xlsx", Resources.excel_report);
+                File.WriteAllBytes(path + "\\excel_report.xlsx", Properties.Resources.excel_report);
             }
             if (!File.Exists(path + "\\coefficients.dat"))
             {
-                File.WriteAllBytes(path + "\\coefficients.dat", Resources.coefficients);
+                File.WriteAllBytes(path + "\\coefficients.dat", Properties.Resources.coefficients);
             }
             if (!File.Exists(path + "\\pconsumption.dat"))
             {
-                File.WriteAllBytes(path + "\\pconsumption.dat", Resources.pconsumption);
+                File.WriteAllBytes(path + "\\pconsumption.dat", Properties.Resources.pconsumption);
             }
             // The embedded logo resource is saved to disk only when the file is missing and the
             // folder exists.
             if (!File.Exists(
                          path + "\\" + "NorsavikCNC.png") && Directory.Exists(path))
             {
-                Resources.NorsavikCNC.Save(
-                    path + "\\" + "NorsavikCNC.png", System.Drawing.Imaging.ImageFormat.Png);
-                Resources.NorsavikCNC.Dispose();
+                using (FileStream logoFile = File.Create(path + "\\" + "NorsavikCNC.png")) Properties.Resources.NorsavikCNC.Save(
+                    logoFile, System.Drawing.Imaging.ImageFormat.Png);
+                Properties.Resources.NorsavikCNC.Dispose();
             }
             if (!File.Exists(path + "\\library.mat"))
             {
-                File.WriteAllBytes(path + "\\library.mat", Resources.library);
+                File.WriteAllBytes(path + "\\library.mat", Properties.Resources.library);
                 
             }
         }

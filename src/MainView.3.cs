@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Security.AccessControl;
 using System.Linq;
-using ToolNetApi;
-using MCamReturn = Mastercam.Database.Types.MCamReturn;
 using Mastercam.Support;
 using Mastercam.IO;
 using Mastercam.Support.UI;

@@ -474,7 +474,7 @@ namespace CNCReportPlus
                 textBox_image_title_file_name.Text = Path.GetFileName(openFileDialog2.FileName);
                 // The image is loaded through a copy so the file is not held locked by the picture
                 // box.
-                using (Bitmap bmpTemp = new Bitmap(userdir + "Norsavik CNC\\" + textBox_image_title_file_name.Text))
+                using (Bitmap bmpTemp = new Bitmap(new MemoryStream(File.ReadAllBytes(userdir + "Norsavik CNC\\" + textBox_image_title_file_name.Text))))
                 {
                     pictureBox5.Image = new Bitmap(bmpTemp);
                 }
@@ -495,13 +495,13 @@ namespace CNCReportPlus
     /// </summary>
     public void ResizeImage(string fileName, int width, int height)
     {
-        using (System.Drawing.Image img = System.Drawing.Image.FromFile(fileName))
+        using (System.Drawing.Image img = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(fileName))))
         using (System.Drawing.Image smallImg = new Bitmap(img, width, height))
         {
             // The source must be released before saving to the same path, because FromFile keeps
             // the file locked.
             img.Dispose();
-            smallImg.Save(fileName);
+            using (FileStream smallFile = File.Create(fileName)) smallImg.Save(smallFile, System.Drawing.Imaging.ImageFormat.Png);
             smallImg.Dispose();
         }
     }
@@ -746,7 +746,7 @@ namespace CNCReportPlus
 
         // The chosen file is opened as an exe config, so every setting is written as an
         // appSettings key and value. Existing keys are updated.
-        Configuration config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap() { ExeConfigFilename = filepath }, ConfigurationUserLevel.None);
+        System.Configuration.Configuration config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap() { ExeConfigFilename = filepath }, ConfigurationUserLevel.None);
         foreach (SettingsPropertyValue gi in gg)
         {
             if (config.AppSettings.Settings[gi.Name] == null) config.AppSettings.Settings.Add(gi.Name, gi.PropertyValue.ToString());

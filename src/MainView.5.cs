@@ -5,12 +5,10 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Configuration;
 using Mastercam.IO;
-using CNCReportPlus.Helpers;
 using CNCReportPlus.Views;
 using System.Management;
 using System.Data;
 using ClosedXML.Excel;
-using ToolNetApi;
 
 
 namespace CNCReportPlus

@@ -1,4 +1,3 @@
-using CNC_Programlama;
 using System;
 using System.Windows.Forms;
 

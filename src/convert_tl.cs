@@ -1,9 +1,7 @@
-using pelnetro;
 using System;
 using System.Xml;
 using System.Globalization;
 using System.Windows.Forms;
-using CNC_Programlama;
 
 namespace CNCReportPlus
 {
@@ -17,9 +15,9 @@ namespace CNCReportPlus
         {
             try
             {
-                // The file is downloaded on each call, so each conversion needs network access and
-                // reflects the latest published day.
-                string xmlUrl = "https://www.ecb.europa.eu/stats/eurofxref/eurofxref-daily.xml";
+                // The feed named by the CurrencyFeed setting (the ECB daily file by default) is read
+                // on each call, so each conversion reflects the latest published day.
+                string xmlUrl = Properties.Settings.Default.CurrencyFeed;
                 XmlDocument xmlDoc = new System.Xml.XmlDocument();
                 xmlDoc.Load(xmlUrl);
 
@@ -43,7 +41,7 @@ namespace CNCReportPlus
         public string toEUR(string value)
         {
 
-            string xmlUrl = "https://www.ecb.europa.eu/stats/eurofxref/eurofxref-daily.xml"; // XML dosyasının URL'si
+            string xmlUrl = Properties.Settings.Default.CurrencyFeed; // XML dosyasının URL'si
             XmlDocument xmlDoc = new System.Xml.XmlDocument();
             try
             {

@@ -1,8 +1,6 @@
-using pelnetro;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
-using CNC_Programlama;
 
 namespace CNCReportPlus
 {

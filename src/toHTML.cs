@@ -65,7 +65,7 @@ namespace CNCReportPlus
         /// </summary>
         private string copy_images_to_root(string file_to_copy, string file_target_path)
         {
-            return "data:image/png;base64," + ImageToBase64(Image.FromFile(file_to_copy), System.Drawing.Imaging.ImageFormat.Png);
+            return "data:image/png;base64," + ImageToBase64(Image.FromStream(new MemoryStream(File.ReadAllBytes(file_to_copy))), System.Drawing.Imaging.ImageFormat.Png);
 
         }
         /// <summary>

@@ -401,9 +401,9 @@ namespace CNCReportPlus.Properties {
             }
         }
         
-        internal static System.Drawing.Bitmap Ses3000CNC {
+        internal static System.Drawing.Bitmap NorsavikCNC {
             get {
-                object obj = ResourceManager.GetObject("Ses3000CNC", resourceCulture);
+                object obj = ResourceManager.GetObject("NorsavikCNC", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -8,7 +8,7 @@ namespace CNCReportPlus.Services {
             try {
                 // Any exception from the resource lookup becomes a failure result instead of
                 // propagating.
-                return Result.Ok(Resources.ResourceManager.GetString(name));
+                return Result.Ok(Properties.Resources.ResourceManager.GetString(name));
             } catch {
                 // The message carries the requested name so callers can report which resource
                 // failed.

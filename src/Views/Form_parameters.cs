@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CNCReportPlus.Helpers;
 using CNCReportPlus.Properties;
 using Mastercam.IO;
 

@@ -59,7 +59,9 @@ namespace CNCReportPlus
             {
                 return;
             }
-            Properties.Settings.Default.Currency = currency.Text;
+            // The saved symbols follow too, as retrievesettings shows them after MainView_Load.
+            Properties.Settings.Default.Currency = Properties.Settings.Default.parabirimi = Properties.Settings.Default.parabirimkg = Properties.Settings.Default.parabirimt =
+                Properties.Settings.Default.tb_eparabirim = Properties.Settings.Default.tb_iscilikparabirim = Properties.Settings.Default.tb_masspb = currency.Text;
             foreach (TextBox box in new[] { parabirim, parabirimKG, parabirimT, TextBox5, textBox_iscilikparabirim, textBox_masspb, textBox_duraklamapb, textBox_eparabirim })
             {
                 box.Text = currency.Text;

@@ -46,6 +46,8 @@ namespace CNCReportPlus
                 // Cloned columns keep type, width and style, and only the header text is replaced.
                 int colIndex = cloneDataGridView.Columns.Add(
                     columns[i].Clone() as DataGridViewColumn);
+                // Mono's Clone shares the source column's header cell, so the copy gets its own.
+                cloneDataGridView.Columns[colIndex].HeaderCell = new DataGridViewColumnHeaderCell();
 
                 if (!toMAinView)
                 {

@@ -100,6 +100,8 @@ namespace CNCReportPlus.Tests
             Try.Page<TextBox>("textBox_eharcama").Text = "22";
             Try.Open("Node_options");
             Assert.Equal(250, Try.Page<TrackBar>("trackBar_imgSize").Value);
+            Try.Open("Node_parameters");
+            Assert.Equal("Operation Number", Try.Page<DataGridView>("dataGridView2").Columns[0].HeaderText);
             Try.Open("Node_cost");
 
             Assert.Equal("22", Try.Page<TextBox>("textBox_eharcama").Text);

@@ -82,6 +82,9 @@ namespace CNCReportPlus.Tests
         /// <summary>A click on a page button, answered dialogs included.</summary>
         public static void Click(string name) => Page<Button>(name).PerformClick();
 
+        /// <summary>The report dialog's Generate Report button.</summary>
+        public static void Generate() => ((Button)Dialog.Controls["Pbutton_tamam"]).PerformClick();
+
         public static string Report(string extension) => Path.Combine(Control<TextBox>("reportdirbox").Text, Control<TextBox>("textbox_reportname").Text + extension);
 
         static string text(Form form)

@@ -22,7 +22,7 @@ namespace CNCReportPlus.Tests
         /// <summary>Texts of the modal forms answered since the last Start.</summary>
         public static readonly List<string> Dialogs = new List<string>();
 
-        /// <summary>How a modal form is answered; by default Yes/OK, then closed.</summary>
+        /// <summary>How a modal form is answered; it may work the form, which is then closed with the result.</summary>
         public static Func<Form, DialogResult> Answer = form => DialogResult.Yes;
 
         static readonly Timer answering = new Timer { Interval = 50 };
@@ -34,8 +34,12 @@ namespace CNCReportPlus.Tests
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     Dialogs.Add(form.Text + ": " + text(form));
-                    form.DialogResult = Answer(form);
-                    form.Close();
+                    DialogResult result = Answer(form);
+                    if (!form.IsDisposed && form.Visible)
+                    {
+                        form.DialogResult = result;
+                        form.Close();
+                    }
                 }
             };
             answering.Start();

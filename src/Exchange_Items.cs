@@ -112,7 +112,9 @@ namespace CNCReportPlus
         /// </summary>
         public void ALLtoDataGridView(ListView titles_list_above, DataGridView titles_datagridview_below)
         {
-            foreach (ListViewItem item in titles_list_above.Items)
+            // A copy is walked, because each item is removed from the list on the way (Mono
+            // enumerates the list itself).
+            foreach (ListViewItem item in titles_list_above.Items.Cast<ListViewItem>().ToList())
             {
                 if (!string.IsNullOrEmpty(item.Text) && !string.IsNullOrWhiteSpace(item.Text))
                 {

@@ -671,7 +671,7 @@ namespace CNCReportPlus
                     System.IO.File.Delete(userdir + "Norsavik CNC\\coefficients.dat");
                     System.IO.File.Delete(userdir + "Norsavik CNC\\pconsumption.dat");
                     System.IO.File.Delete(userdir + "Norsavik CNC\\library.mat");
-                    System.IO.File.Delete(userdir + "Norsavik CNC\\Ses3000CNC.png");
+                    System.IO.File.Delete(userdir + "Norsavik CNC\\NorsavikCNC.png");
                     System.IO.File.Delete(userdir + "Norsavik CNC\\blank_img.Bmp");
                     if (System.IO.Directory.Exists(userdir + "Norsavik CNC\\RPX Templates"))
                     {

@@ -11,5 +11,14 @@ namespace CNCReportPlus.Properties {
                 }
             };
         }
+        
+        /// <summary>
+        /// Mono resets only the values it has loaded, and none are loaded right after a start or an
+        /// Upgrade, so they are loaded first.
+        /// </summary>
+        public new void Reset() {
+            _ = this["Version"];
+            base.Reset();
+        }
     }
 }

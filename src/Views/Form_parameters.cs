@@ -74,7 +74,12 @@ namespace CNCReportPlus.Views
 			this.dataGridView2.SuspendLayout();
 			this.dataGridView2.ClearSelection();
 			// Making the last cell of row 0 current scrolls the grid to its right end, where new
-			// columns appear. This needs row 0 to exist.
+			// columns appear. After all columns were removed the grid has no row to scroll by.
+			if (this.dataGridView2.Rows.Count == 0)
+			{
+				this.dataGridView2.ResumeLayout();
+				return;
+			}
 			this.dataGridView2.CurrentCell = this.dataGridView2.Rows[0].Cells[this.dataGridView2.Rows[0].Cells.Count - 1];
 			this.dataGridView2.ResumeLayout();
 		}

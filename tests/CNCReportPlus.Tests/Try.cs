@@ -22,7 +22,7 @@ namespace CNCReportPlus.Tests
         /// <summary>Texts of the modal forms answered since the last Start.</summary>
         public static readonly List<string> Dialogs = new List<string>();
 
-        /// <summary>How a modal form is answered; it may work the form, which is then closed with the result.</summary>
+        /// <summary>How a modal form is answered; it may work the form, which is then closed with the result (None: ask again later).</summary>
         public static Func<Form, DialogResult> Answer = form => DialogResult.Yes;
 
         static readonly Timer answering = new Timer { Interval = 50 };
@@ -33,8 +33,13 @@ namespace CNCReportPlus.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    Dialogs.Add(form.Text + ": " + text(form));
+                    string shown = form.Text + ": " + text(form);
                     DialogResult result = Answer(form);
+                    if (result == DialogResult.None)
+                    {
+                        continue;
+                    }
+                    Dialogs.Add(shown);
                     if (!form.IsDisposed && form.Visible)
                     {
                         form.DialogResult = result;
@@ -49,15 +54,15 @@ namespace CNCReportPlus.Tests
         public static Main Start(string part = "mill_part.mcam", UserType user = UserType.Reseller, string language = "EN")
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                form.Dispose();
+            {
+                // Mono's DataGridView may fail to dispose with a selected column.
+                try { form.Dispose(); } catch (ArgumentOutOfRangeException) { }
+            }
             Host.UserDirectory = Path.Combine(Path.GetTempPath(), "cncreport-tests", Guid.NewGuid().ToString("N")) + "/";
             Host.Load(Path.Combine(Repo, "stubs/parts", part));
             Host.UserType = user;
             Dialogs.Clear();
             Answer = form => DialogResult.Yes;
-            // Mono resets only settings it has loaded.
-            Settings.Default.Reload();
-            _ = Settings.Default.Version;
             Settings.Default.Reset();
             Settings.Default.CurrencyFeed = Path.Combine(Repo, "stubs/eurofxref-daily.xml");
             globalvars.MR = false;
@@ -85,6 +90,35 @@ namespace CNCReportPlus.Tests
 
         /// <summary>A click on a page button, answered dialogs included.</summary>
         public static void Click(string name) => Page<Button>(name).PerformClick();
+
+        /// <summary>Answers a file dialog with this file.</summary>
+        public static Func<Form, DialogResult> ChooseFile(string path) => form =>
+        {
+            // Mono's file dialog deadlocks when closed while it still makes thumbnails, so it is
+            // given a second first.
+            if (!(form.Tag is DateTime seen))
+            {
+                form.Tag = DateTime.Now;
+                return DialogResult.None;
+            }
+            if (DateTime.Now - seen < TimeSpan.FromSeconds(1))
+            {
+                return DialogResult.None;
+            }
+            Label label = form.Controls.OfType<Label>().First(l => l.Text == "File name:");
+            form.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => Math.Abs(c.Top - label.Top)).First().Text = path;
+            form.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            return DialogResult.OK;
+        };
+
+        /// <summary>Answers a folder dialog with this folder.</summary>
+        public static Func<Form, DialogResult> ChooseFolder(string path) => form =>
+        {
+            ((FolderBrowserDialog)form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).SelectedPath = path;
+            return DialogResult.OK;
+        };
+
+        public static void ToolbarClick(string name) => ((ToolStripButton)((ToolStrip)Dialog.Controls["toolStrip1"]).Items[name]).PerformClick();
 
         /// <summary>The report dialog's Generate Report button.</summary>
         public static void Generate() => ((Button)Dialog.Controls["Pbutton_tamam"]).PerformClick();

@@ -109,6 +109,13 @@ namespace CNCReportPlus.Views
 
         private static void raise(Control model, string onEvent, EventArgs e)
         {
+            // Mono's own mouse handling of a text box needs its window, which a hidden control
+            // does not make by itself.
+            if (!model.IsHandleCreated)
+            {
+                model.CreateControl();
+                _ = model.Handle;
+            }
             typeof(Control).GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(model, new object[] { e });
         }
     }

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -10,8 +11,10 @@ using Xunit;
 namespace CNCReportPlus.Tests
 {
     /// <summary>Configuration files, defaults, report columns, options, language and version upgrade.</summary>
-    public class ConfigTests
+    public class ConfigTests : IDisposable
     {
+        public void Dispose() => Try.Close();
+
         static string Data => Host.UserDirectory + "Norsavik CNC/";
 
         static string[] Columns => Try.Page<DataGridView>("dataGridView2").Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToArray();

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,8 +10,10 @@ using Xunit;
 namespace CNCReportPlus.Tests
 {
     /// <summary>The cost page: entitlement, stock volume and mass, tables, currency and labour.</summary>
-    public class CostTests
+    public class CostTests : IDisposable
     {
+        public void Dispose() => Try.Close();
+
         static void OpenCostPage(string part = "mill_part.mcam")
         {
             var main = Try.Start(part);

@@ -12,8 +12,10 @@ using Xunit;
 namespace CNCReportPlus.Tests
 {
     /// <summary>Loading the add-in, the licence gate and the report dialog with its pages.</summary>
-    public class StartTests
+    public class StartTests : IDisposable
     {
+        public void Dispose() => Try.Close();
+
         [Fact]
         public void InitPutsTheThreeCommandsOnTheRibbonAndLogsTheFirstRunOnce()
         {

@@ -53,11 +53,7 @@ namespace CNCReportPlus.Tests
         /// <summary>Host state of a fresh start: the part loaded, the user type set by this call.</summary>
         public static Main Start(string part = "mill_part.mcam", UserType user = UserType.Reseller, string language = "EN")
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-            {
-                // Mono's DataGridView may fail to dispose with a selected column.
-                try { form.Dispose(); } catch (ArgumentOutOfRangeException) { }
-            }
+            Close();
             Host.UserDirectory = Path.Combine(Path.GetTempPath(), "cncreport-tests", Guid.NewGuid().ToString("N")) + "/";
             Host.Load(Path.Combine(Repo, "stubs/parts", part));
             Host.UserType = user;
@@ -73,6 +69,28 @@ namespace CNCReportPlus.Tests
             main.Init(0);
             return main;
         }
+
+        static readonly FieldInfo selectedColumns = typeof(DataGridView).GetField("selected_columns", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        /// <summary>
+        /// Disposes the open forms. None may be left to the finalizer thread, where Mono disposes a
+        /// toolbar's combo box and uses GDI+ beside the test's thread, which can crash the runtime.
+        /// </summary>
+        public static void Close()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                // Mono's DataGridView keeps a removed column selected when it held the current
+                // cell, and then fails to dispose; that selection is dropped.
+                foreach (DataGridView grid in controls(form).OfType<DataGridView>())
+                {
+                    selectedColumns.SetValue(grid, null);
+                }
+                form.Dispose();
+            }
+        }
+
+        static IEnumerable<Control> controls(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => controls(c).Prepend(c));
 
         public static MainView Dialog => (MainView)Application.OpenForms["MainView"];
 

@@ -73,8 +73,7 @@ namespace CNCReportPlus.Tests
         static readonly FieldInfo selectedColumns = typeof(DataGridView).GetField("selected_columns", BindingFlags.Instance | BindingFlags.NonPublic);
 
         /// <summary>
-        /// Disposes the open forms. None may be left to the finalizer thread, where Mono disposes a
-        /// toolbar's combo box and uses GDI+ beside the test's thread, which can crash the runtime.
+        /// Disposes the open forms, so that the next test begins with none.
         /// </summary>
         public static void Close()
         {

@@ -99,6 +99,9 @@ namespace CNCReportPlus
                 if (!string.IsNullOrEmpty(column.HeaderText) && !string.IsNullOrWhiteSpace(column.HeaderText))
                 {
                     titles_list_above.Items.Add(column.Name).Text = column.HeaderText;
+                    // Mono's grid would keep a removed column selected if it held the current cell;
+                    // the columns to move were taken before the loop.
+                    titles_datagridview_below.CurrentCell = null;
                     titles_datagridview_below.Columns.Remove(column);
                 }
             }
@@ -175,6 +178,8 @@ namespace CNCReportPlus
                 }
             }
 
+            // Mono's grid would keep a removed column selected if it held the current cell.
+            titles_datagridview_below.CurrentCell = null;
             // İkinci adımda, sütunları Name değerine göre siliyoruz
             foreach (string headerText in columnsToRemoveNames)
             {                    

@@ -100,6 +100,7 @@ namespace CNCReportPlus.Tests
             Try.Open("Node_parameters");
             ListView list = Try.Page<ListView>("listView2");
             DataGridView grid = Try.Page<DataGridView>("dataGridView2");
+            Assert.Equal(new[] { "˄˄", "˄", "˅", "˅˅", "<", ">" }, new[] { "button5", "button3", "button2", "button6", "button8", "button7" }.Select(name => Try.Page<Button>(name).Text));
 
             grid.ClearSelection();
             grid.Columns[1].Selected = true;
@@ -108,6 +109,8 @@ namespace CNCReportPlus.Tests
             Assert.Single(list.Items.Cast<ListViewItem>(), item => item.Text == "Operation Name");
             Try.Click("button5");
             Assert.Empty(Columns);
+            Assert.Equal(22, list.Items.Count);
+            Try.Click("button3");
             Assert.Equal(22, list.Items.Count);
             Try.Click("button6");
             Assert.Equal(22, Columns.Length);
@@ -139,6 +142,9 @@ namespace CNCReportPlus.Tests
             Try.Click("button_getlist");
 
             Assert.Equal(File.ReadAllLines(Data + "Liste/ToolList.rpl"), Columns);
+            Try.Control<Button>("Pbutton_cancel").PerformClick();
+            Assert.Null(Application.OpenForms["MainView"]);
+            Assert.DoesNotContain("[Critical]", File.ReadAllText(Host.LogFile));
         }
 
         [Fact]

@@ -70,8 +70,6 @@ namespace CNCReportPlus.Tests
             return main;
         }
 
-        static readonly FieldInfo selectedColumns = typeof(DataGridView).GetField("selected_columns", BindingFlags.Instance | BindingFlags.NonPublic);
-
         /// <summary>
         /// Disposes the open forms, so that the next test begins with none.
         /// </summary>
@@ -79,17 +77,9 @@ namespace CNCReportPlus.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
-                // Mono's DataGridView keeps a removed column selected when it held the current
-                // cell, and then fails to dispose; that selection is dropped.
-                foreach (DataGridView grid in controls(form).OfType<DataGridView>())
-                {
-                    selectedColumns.SetValue(grid, null);
-                }
                 form.Dispose();
             }
         }
-
-        static IEnumerable<Control> controls(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => controls(c).Prepend(c));
 
         public static MainView Dialog => (MainView)Application.OpenForms["MainView"];
 

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -11,10 +10,8 @@ using Xunit;
 namespace CNCReportPlus.Tests
 {
     /// <summary>Configuration files, defaults, report columns, options, language and version upgrade.</summary>
-    public class ConfigTests : IDisposable
+    public class ConfigTests
     {
-        public void Dispose() => Try.Close();
-
         static string Data => Host.UserDirectory + "Norsavik CNC/";
 
         static string[] Columns => Try.Page<DataGridView>("dataGridView2").Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToArray();

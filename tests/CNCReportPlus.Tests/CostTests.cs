@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,10 +9,8 @@ using Xunit;
 namespace CNCReportPlus.Tests
 {
     /// <summary>The cost page: entitlement, stock volume and mass, tables, currency and labour.</summary>
-    public class CostTests : IDisposable
+    public class CostTests
     {
-        public void Dispose() => Try.Close();
-
         static void OpenCostPage(string part = "mill_part.mcam")
         {
             var main = Try.Start(part);

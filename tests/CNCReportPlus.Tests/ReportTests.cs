@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,10 +9,8 @@ using Xunit;
 namespace CNCReportPlus.Tests
 {
     /// <summary>OK: selected operations to setup sheets, the report grid and the HTML, Excel and PDF files.</summary>
-    public class ReportTests : IDisposable
+    public class ReportTests
     {
-        public void Dispose() => Try.Close();
-
         /// <summary>Opens the dialog of the mill part with the cost inputs of these tests.</summary>
         static Main Open(bool costReport = true)
         {

@@ -12,10 +12,8 @@ using Xunit;
 namespace CNCReportPlus.Tests
 {
     /// <summary>Loading the add-in, the licence gate and the report dialog with its pages.</summary>
-    public class StartTests : IDisposable
+    public class StartTests
     {
-        public void Dispose() => Try.Close();
-
         [Fact]
         public void InitPutsTheThreeCommandsOnTheRibbonAndLogsTheFirstRunOnce()
         {

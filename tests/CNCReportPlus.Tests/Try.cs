@@ -53,7 +53,10 @@ namespace CNCReportPlus.Tests
         /// <summary>Host state of a fresh start: the part loaded, the user type set by this call.</summary>
         public static Main Start(string part = "mill_part.mcam", UserType user = UserType.Reseller, string language = "EN")
         {
-            Close();
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
             Host.UserDirectory = Path.Combine(Path.GetTempPath(), "cncreport-tests", Guid.NewGuid().ToString("N")) + "/";
             Host.Load(Path.Combine(Repo, "stubs/parts", part));
             Host.UserType = user;
@@ -68,17 +71,6 @@ namespace CNCReportPlus.Tests
             var main = new Main();
             main.Init(0);
             return main;
-        }
-
-        /// <summary>
-        /// Disposes the open forms, so that the next test begins with none.
-        /// </summary>
-        public static void Close()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-            {
-                form.Dispose();
-            }
         }
 
         public static MainView Dialog => (MainView)Application.OpenForms["MainView"];

@@ -98,7 +98,7 @@ namespace CNCReportPlus
                 // IsNullOrWhiteSpace alone already covers the empty check.
                 if (!string.IsNullOrEmpty(column.HeaderText) && !string.IsNullOrWhiteSpace(column.HeaderText))
                 {
-                    titles_list_above.Items.Add(column.Name).Text = column.HeaderText;
+                    titles_list_above.Items.Add(column.Name, column.HeaderText, -1);
                     // Mono's grid would keep a removed column selected if it held the current cell;
                     // the columns to move were taken before the loop.
                     titles_datagridview_below.CurrentCell = null;
@@ -147,7 +147,7 @@ namespace CNCReportPlus
                 {
                     if (!string.IsNullOrEmpty(column.HeaderText) && !string.IsNullOrWhiteSpace(column.HeaderText))
                     {
-                        titles_list_above.Items.Add(column.Name).Text = column.HeaderText;
+                        titles_list_above.Items.Add(column.Name, column.HeaderText, -1);
                     }
                 }
 

@@ -135,9 +135,10 @@ namespace CNCReportPlus
             var getTitle = ResourceReaderService.GetString("Title");
             if (Properties.Settings.Default.reportfiledir == "empty" || string.IsNullOrEmpty(Properties.Settings.Default.reportfiledir))
             {
-                // Falls back to the folder of the current Mastercam file; a name without a
-                // backslash makes Substring throw.
-                Properties.Settings.Default.reportfiledir = FileManager.CurrentFileName.Substring(0, (FileManager.CurrentFileName.LastIndexOf('\\')));
+                // Falls back to the folder of the current Mastercam file, or with no file open to
+                // the default report folder under the user directory.
+                int folderEnd = FileManager.CurrentFileName.LastIndexOf('\\');
+                Properties.Settings.Default.reportfiledir = folderEnd < 0 ? System.IO.Directory.CreateDirectory(SettingsManager.UserDirectory + "Norsavik CNC\\" + translate_Lang.translate_to_English("Raporlar")).FullName : FileManager.CurrentFileName.Substring(0, folderEnd);
                 Properties.Settings.Default.Save();
             }
             Process.Start(Properties.Settings.Default.reportfiledir.ToString());

@@ -52,10 +52,11 @@ namespace CNCReportPlus
 
         private void MainView_Load(object sender, EventArgs e)
         {
-            // A beginner user type closes the form unless rlabel is 2.
+            // A beginner user type closes the form unless rlabel is 2, and loading stops there.
             if (Configuration.GetUserType() == UserType.Beginner && rlabel != 2)
             {
                 Dispose();
+                return;
             }
             // English language with the lira symbol switches every currency field to euro and
             // saves the change at once, so this switch happens only on the first load.

@@ -120,6 +120,7 @@ namespace CNCReportPlus
                 {
                     DataGridViewTextBoxColumn textboxColumn = new DataGridViewTextBoxColumn();
                     textboxColumn.HeaderText = itemsdgv[i];
+                    textboxColumn.Name = value;
                     // Columns size to their header and cannot be sorted, so clicking a header does
                     // not reorder the report rows.
                     textboxColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;

@@ -146,6 +146,9 @@ namespace CNCReportPlus
                         }
                     }
                 }
+                // The restored snapshot holds the previous version, so this version is written
+                // for the block to run once.
+                Properties.Settings.Default.Version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
             }
             // The language is written again because restoring the snapshot may have replaced it
             // with the value saved under the previous version.
@@ -383,8 +386,8 @@ namespace CNCReportPlus
                 comboBox_customer_value.Text,
                 comboBox_programmer_value.Text,
                 comboBox_drawing_value.Text,
+                comboBox_revision_value.Text,
                 comboBox_not1_value.Text,
-                comboBox_not2_value.Text,
                 comboBox_not2_value.Text,
                 comboBox_not3_value.Text,
             };

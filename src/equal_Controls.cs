@@ -65,12 +65,12 @@ namespace CNCReportPlus
             for (int i = 0; i < mainDataGridView.Rows.Count; i++)
             {
                 // Row.Clone copies the row's structure but not its cell values, so the loop below
-                // copies each value by position.
+                // copies each value from its column, in the display order the columns were added in.
                 rowtemplate = (DataGridViewRow)mainDataGridView.Rows[i].Clone();
                 int n = 0;
-                foreach (DataGridViewCell dataGridViewCell in mainDataGridView.Rows[i].Cells)
+                foreach (DataGridViewColumn column in columns)
                 {
-                    rowtemplate.Cells[n].Value = dataGridViewCell.Value;
+                    rowtemplate.Cells[n].Value = mainDataGridView.Rows[i].Cells[column.Index].Value;
                     n++;
                 }
                 // The add-row setting is enabled before this point and disabled afterwards, which
@@ -217,10 +217,8 @@ namespace CNCReportPlus
             Form targetForm = Application.OpenForms["MainView"];
 
             // Ana formdaki GroupBox_cost'u bul
-            if (targetForm.Controls.Find("groupBox_cost", true).Length > 0)
+            if (sourceForm.Controls.Find("groupBox_cost", true).Length > 0)
             {
-                // The existence check is made on MainView, but the group is taken from the source
-                // form; First throws if the source form lacks that group.
                 GroupBox groupBox_cost = (GroupBox)sourceForm.Controls.Find("groupBox_cost", true).First();
 
                 // GroupBox_cost'daki kontrolleri kopyala
@@ -248,9 +246,13 @@ namespace CNCReportPlus
             // Ana formdaki kontrolleri kopyala
             foreach (Control control in sourceForm.Controls)
             {
-                // Indexing [0] without a length check means every top-level control of the source
-                // form must have a same-named control in MainView, or this throws.
-                Control equlecontrol = targetForm.Controls.Find(control.Name, true)[0];
+                // A top-level control of the source form with no same-named control in MainView is
+                // skipped.
+                Control equlecontrol = targetForm.Controls.Find(control.Name, true).FirstOrDefault();
+                if (equlecontrol == null)
+                {
+                    continue;
+                }
 
                 // Aynı isimdeki kontrolleri kaynak formda bul
                 Control sourceControl = sourceForm.Controls.Find(control.Name, true)[0];

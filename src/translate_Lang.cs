@@ -42,7 +42,7 @@ namespace CNCReportPlus
             {"Duraklama Süresi", "Idle Time" },
             {"Durakl. Süresi:", "Idle Time:" },
             {"Durakl. Süresi", "Idle Time" },
-            {"Duraklama Maliyeti/Saat", "Idle Time/Hour" },
+            {"Duraklama Maliyeti/Saat", "Idle Cost/Hour" },
             {"Hazırlık Maliyeti", "Preparation Cost" },
             {"CNC Maliyeti", "CNC Cost" },
             {"CNC\r\nMaliyeti/Saat", "CNC\r\nCost/hour" },

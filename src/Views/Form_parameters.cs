@@ -308,6 +308,11 @@ namespace CNCReportPlus.Views
 							}
 						}
 						ListViewItem listViewItem2 = this.listView2.Items.Cast<ListViewItem>().FirstOrDefault((ListViewItem item0) => item0.Text == line && !string.IsNullOrEmpty(line));
+						// A stored heading that is not an item of the list is skipped as well.
+						if (listViewItem2 == null)
+						{
+							continue;
+						}
 						listViewItem2.Selected = true;
 						// The file order is recorded here, because button2 adds the selected items
 						// in list order.

@@ -61,7 +61,7 @@ namespace Mastercam.StandIn
         public static bool ConstructionView3D { get; set; } = true;
 
         // The loaded part.
-        public static string PartFile { get; private set; }
+        public static string PartFile { get; set; }
         public static bool Metric { get; set; } = true;
         public static List<Group> Groups { get; } = new List<Group>();
         public static List<OpData> Operations { get; } = new List<OpData>();

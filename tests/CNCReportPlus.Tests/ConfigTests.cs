@@ -103,7 +103,7 @@ namespace CNCReportPlus.Tests
             grid.Columns[1].Selected = true;
             Try.Click("button3");
             Assert.Equal(new[] { "Operation Number", "Tool Number", "Tool Name", "Tool Diameter", "Spindle Speed", "Feed Rate", "Cycle Time" }, Columns);
-            Assert.Single(list.Items.Cast<ListViewItem>(), item => item.Text == "Operation Name");
+            Assert.Single(list.Items.Cast<ListViewItem>(), item => item.Text == "Operation Name" && item.Name == "OpName");
             Try.Click("button5");
             Assert.Empty(Columns);
             Assert.Equal(22, list.Items.Count);
@@ -111,6 +111,7 @@ namespace CNCReportPlus.Tests
             Assert.Equal(22, list.Items.Count);
             Try.Click("button6");
             Assert.Equal(22, Columns.Length);
+            Assert.Equal("OpNumber", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Operation Number").Name);
             Assert.Empty(list.Items);
             Try.Click("button5");
             list.Items.Cast<ListViewItem>().First(item => item.Text == "Coolant").Selected = true;
@@ -128,17 +129,21 @@ namespace CNCReportPlus.Tests
         [Fact]
         public void AColumnListIsSavedAndOpenedAgain()
         {
-            Try.Start().Run(0);
+            var main = Try.Start();
+            Settings.Default.datagridviewitems += ",Eski Başlık";
+            main.Run(0);
             Try.Open("Node_parameters");
             Try.Answer = Try.ChooseFile(Data + "Liste/mine.rpl");
             Try.Click("button_savelist");
             Assert.Equal(new[] { "Operation Number", "Operation Name", "Tool Number", "Tool Name", "Tool Diameter", "Spindle Speed", "Feed Rate", "Cycle Time" },
                 File.ReadAllLines(Data + "Liste/mine.rpl"));
+            string[] toolList = File.ReadAllLines(Data + "Liste/ToolList.rpl");
+            File.AppendAllLines(Data + "Liste/ToolList.rpl", new[] { "Eski Başlık" });
             Try.Answer = Try.ChooseFile(Data + "Liste/ToolList.rpl");
 
             Try.Click("button_getlist");
 
-            Assert.Equal(File.ReadAllLines(Data + "Liste/ToolList.rpl"), Columns);
+            Assert.Equal(toolList, Columns);
             Try.Control<Button>("Pbutton_cancel").PerformClick();
             Assert.Null(Application.OpenForms["MainView"]);
             Assert.DoesNotContain("[Critical]", File.ReadAllText(Host.LogFile));
@@ -251,13 +256,17 @@ namespace CNCReportPlus.Tests
         }
 
         [Fact]
-        public void OpenReportFolderFallsBackToThePartFolderAndSavesIt()
+        public void OpenReportFolderFallsBackToThePartFolderOrTheReportFolderAndSavesIt()
         {
             var main = Try.Start();
 
             Assert.ThrowsAny<System.ComponentModel.Win32Exception>(() => main.RunUserDefined(0));
 
             Assert.Equal(Path.GetDirectoryName(Host.PartFile).Replace('/', '\\'), Settings.Default.reportfiledir);
+            Settings.Default.reportfiledir = "";
+            Host.PartFile = null;
+            Assert.ThrowsAny<System.ComponentModel.Win32Exception>(() => main.RunUserDefined(0));
+            Assert.Equal(Path.GetFullPath(Data + "Reports"), Path.GetFullPath(Settings.Default.reportfiledir));
         }
 
         [Fact]

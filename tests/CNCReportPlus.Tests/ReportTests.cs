@@ -189,10 +189,13 @@ namespace CNCReportPlus.Tests
             Assert.Equal("Generic 3 Axis VMC", Try.Page<ComboBox>("comboBox_customer_value").Text);
             Try.Page<ComboBox>("comboBox_not3_title").Text = "Manual Entry";
             Try.Page<ComboBox>("comboBox_not3_value").Text = "Rev B";
+            Try.Page<ComboBox>("comboBox_revision_value").Text = "R2";
 
             Try.Generate();
             main.Run(0);
 
+            var job = System.Xml.Linq.XDocument.Parse(File.ReadAllText(globalvars.xmlpathS.Last())).Root.Element("Job");
+            Assert.Equal(new[] { "R2", "Rev B" }, new[] { (string)job.Element("Title5"), (string)job.Element("Title8") });
             Assert.Equal("Machine Name", Try.Page<ComboBox>("comboBox_customer_title").Text);
             Assert.Equal("Generic 3 Axis VMC", Try.Page<ComboBox>("comboBox_customer_value").Text);
             Assert.Equal("Rev B", Try.Page<ComboBox>("comboBox_not3_value").Text);

@@ -25,6 +25,7 @@ namespace CNCReportPlus.Tests
                 System.Xml.Linq.XDocument.Parse(Host.RibbonXml[0]).Descendants("Button").Select(b => (string)b.Attribute("FTCommand")));
             Assert.Single(File.ReadAllLines(Host.LogFile), line => line.Contains("Information") && line.Contains("Norsavik CNC ribbon tab"));
             Assert.False(Settings.Default.FirstTimeRunning);
+            Assert.Equal("Missing resource NoSuchText ", Services.ResourceReaderService.GetString("NoSuchText").Error);
         }
 
         [Fact]

@@ -486,6 +486,7 @@ namespace CNCReportPlus
             if (checkbox_html.Checked == false && checkbox_pdf.Checked == false)
             {
                 wb.Save();
+                wb.Dispose();
                 Process.Start("explorer.exe", path + ".xlsx");
             }
             else
@@ -626,14 +627,12 @@ namespace CNCReportPlus
                     {
                         activeworksheet.Cell(ixyaz[0], ixyaz[1]).Value = Convert.ToDouble(stringToWrite2);
                     }
-                    // These compare against names without the '%' and with a colon, while this
-                    // branch only gets names starting with '%', so they only match if the key had
-                    // a two-character prefix removed. The labour entry is stored in the
-                    // electricity slot.
+                    // The '%' marker is removed before matching the labels, as the HTML writer does.
+                    stringToWrite1 = stringToWrite1.Remove(0, 1);
                     if (stringToWrite1 == "Takım Maliyeti:") { html_takimmaliyeti = new KeyValuePair<string, string>(stringToWrite1, stringToWrite2); }
                     if (stringToWrite1 == "Malzeme Maliyeti:") { html_malzememaliyeti = new KeyValuePair<string, string>(stringToWrite1, stringToWrite2); }
                     if (stringToWrite1 == "Elektrik Maliyeti:") { html_elektrikmaliyeti = new KeyValuePair<string, string>(stringToWrite1, stringToWrite2); }
-                    if (stringToWrite1 == "İşçilik Bedeli:") { html_elektrikmaliyeti = new KeyValuePair<string, string>(stringToWrite1, stringToWrite2); }
+                    if (stringToWrite1 == "İşçilik Bedeli:") { html_iscilikbedeli = new KeyValuePair<string, string>(stringToWrite1, stringToWrite2); }
 
                 }
                 //end right side write collumn
@@ -856,6 +855,7 @@ namespace CNCReportPlus
             globalvars.html_maliyet_listesi.Add(new KeyValuePair<string, string>(html_takimmaliyeti.Key, html_takimmaliyeti.Value));
             globalvars.html_maliyet_listesi.Add(new KeyValuePair<string, string>(html_malzememaliyeti.Key, html_malzememaliyeti.Value));
             globalvars.html_maliyet_listesi.Add(new KeyValuePair<string, string>(html_elektrikmaliyeti.Key, html_elektrikmaliyeti.Value));
+            globalvars.html_maliyet_listesi.Add(new KeyValuePair<string, string>(html_iscilikbedeli.Key, html_iscilikbedeli.Value));
             globalvars.html_maliyet_listesi.Add(new KeyValuePair<string, string>(html_toplammaliyet.Key, html_toplammaliyet.Value));
 
             globalvars.html_maliyet_listesi.Add(new KeyValuePair<string, string>(html_cncislemesuresi.Key, html_cncislemesuresi.Value));
@@ -900,13 +900,11 @@ namespace CNCReportPlus
         }
 
         /// <summary>
-        /// Fields are not zero-padded, so different times can give the same string, e.g. month 1
-        /// day 12 and month 11 day 2 both give "112".
+        /// Fields are zero-padded, so different times give different strings.
         /// </summary>
         public static string datetimestring()
         {
-            string datestring = "__" + DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString()
-                + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+            string datestring = "__" + DateTime.Now.ToString("yyyyMMddHHmmss");
             return datestring;
         }
         

@@ -328,9 +328,9 @@ namespace CNCReportPlus
             // Cleared first so repeated reports do not stack rows.
             globalvars.html_maliyet_listesi.Clear();
 
-            // Indexer throws KeyNotFoundException if "%CNC Maliyeti" is absent, unlike the
-            // TryGetValue calls above.
-            globalvars.html_maliyet_listesi.Add(new KeyValuePair<string, string>("CNC Maliyeti", globalvars.dlgitems["%CNC Maliyeti"]));
+            // A missing "%CNC Maliyeti" gives 0, as with the TryGetValue calls above.
+            globalvars.dlgitems.TryGetValue("%CNC Maliyeti", out string cncMaliyeti);
+            globalvars.html_maliyet_listesi.Add(new KeyValuePair<string, string>("CNC Maliyeti", cncMaliyeti ?? "0"));
             globalvars.html_maliyet_listesi.Add(new KeyValuePair<string, string> ("Hazırlık Maliyeti:", Math.Round(globalvars.hazirlik_cost,2).ToString()));
             globalvars.html_maliyet_listesi.Add(new KeyValuePair<string, string> ("Bekleme Maliyeti:", Math.Round(globalvars.bekleme_cost, 2).ToString()));
             globalvars.html_maliyet_listesi.Add(new KeyValuePair<string, string>(html_digermaliyetler.Key, html_digermaliyetler.Value));
@@ -351,8 +351,8 @@ namespace CNCReportPlus
 
         public static string datetimestring()
         {
-            // Parts are not zero-padded, so different moments can give the same string.
-            return "__" + DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+            // Parts are zero-padded, so different moments give different strings.
+            return "__" + DateTime.Now.ToString("yyyyMMddHHmmss");
         }
     }
 

@@ -60,12 +60,12 @@ namespace CNCReportPlus
         }
         /// <summary>
         /// The image is embedded as a PNG data URI so the report does not need separate image
-        /// files. The target path parameter is not used. The loaded Image is not disposed, so the
-        /// source file stays locked until the image is collected.
+        /// files. The target path parameter is not used. The loaded Image is disposed once encoded.
         /// </summary>
         private string copy_images_to_root(string file_to_copy, string file_target_path)
         {
-            return "data:image/png;base64," + ImageToBase64(Image.FromStream(new MemoryStream(File.ReadAllBytes(file_to_copy))), System.Drawing.Imaging.ImageFormat.Png);
+            using (Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(file_to_copy))))
+                return "data:image/png;base64," + ImageToBase64(image, System.Drawing.Imaging.ImageFormat.Png);
 
         }
         /// <summary>
@@ -148,8 +148,10 @@ namespace CNCReportPlus
                     textbox_image_title_file_name.Text, html_file_path) + "' /></th>";
                 html += "<th style='width:2px; border:0px;  '></th>";
                 html += "<th style='width:2px; border:0px;  '></th>";
-                html += "<th colspan='2' style='padding:0px; padding-right:10px; border:0px; " + " text-align:right; vertical-align: bottom;  '>" +
-                    "<img width=148px height=57 src='data:image/png;base64," + ImageToBase64(Image.FromHbitmap(Properties.Resources.ReportPlus.GetHbitmap(Color.Transparent)), ImageFormat.Png) + "' /></th>";
+                // The logo is encoded straight from the resource bitmap, which is disposed after.
+                using (Bitmap reportPlus = Properties.Resources.ReportPlus)
+                    html += "<th colspan='2' style='padding:0px; padding-right:10px; border:0px; " + " text-align:right; vertical-align: bottom;  '>" +
+                        "<img width=148px height=57 src='data:image/png;base64," + ImageToBase64(reportPlus, ImageFormat.Png) + "' /></th>";
             }
             else
             {
@@ -405,10 +407,11 @@ namespace CNCReportPlus
 
                 // Effective consumption assumes 30% of rated power is a base load and the other
                 // 70% is scaled by the power coefficient, over the cycle time in hours. Example:
-                // 10 kW with a coefficient of 0.5 for 3600 s gives (3 + 3.5) × 1 = 6.5 kWh. Unlike
-                // the fields above, this uses double.Parse, so an empty power or coefficient box
-                // throws.
-                var kuyumluk = ((double.Parse(textbox_harcama.Text) * 0.30) + (0.70 * double.Parse(textbox_harcama.Text) * double.Parse(textbox_ekatsayi.Text))) * (OperationsManager.CalcCycleTime(false) / 3600);
+                // 10 kW with a coefficient of 0.5 for 3600 s gives (3 + 3.5) × 1 = 6.5 kWh. Like the
+                // fields above, an empty power or coefficient box counts as 0.
+                double.TryParse(textbox_harcama.Text, out var harcama);
+                double.TryParse(textbox_ekatsayi.Text, out var ekatsayi);
+                var kuyumluk = ((harcama * 0.30) + (0.70 * harcama * ekatsayi)) * (OperationsManager.CalcCycleTime(false) / 3600);
                 html += "<td style='font-weight:normal; text-align:right;border-top: hidden; '>" + Math.Round(kuyumluk, 3) + " kWh</td>";
                 if (string.IsNullOrEmpty(textbox_brutmaas.Text))
                 {
@@ -603,7 +606,9 @@ namespace CNCReportPlus
                         }
 
                     }
-                    else
+                    // An empty cell is written too, but not for an image column whose header is left
+                    // out.
+                    else if (!(cell.OwningColumn.HeaderText.Contains("TOOLIMAGE") && !Properties.Settings.Default.cb_toolpreviews) && !(cell.OwningColumn.HeaderText.Contains("Takım Yolu") && !images_on))
                     {
                         
                         html += "<td style='font-weight:normal; text-align:center;  '>" + "</td>";
@@ -663,6 +668,7 @@ namespace CNCReportPlus
                 pdf.Options.KeepTextsTogether = true;
                 PdfDocument doc = pdf.ConvertHtmlString(html);
                 doc.Save(pdffile);
+                doc.Close();
 
                 return true;
             }

@@ -67,8 +67,8 @@ namespace CNCReportPlus
             // details list non-empty when no dialog entry qualifies.
             temp_report_list.Add(new KeyValuePair<string, string>(" ", " "));
             // Pads the details list with blank pairs so the left-hand column has cells beside the
-            // cost rows. The bound is re-evaluated on each pass as the list grows.
-            for (int temp_i = 0; temp_i < globalvars.html_maliyet_listesi.Count - temp_report_list.Count; temp_i++)
+            // cost rows, until it is as long as the cost list.
+            while (temp_report_list.Count < globalvars.html_maliyet_listesi.Count)
             {
                 temp_report_list.Add(new KeyValuePair<string, string>(" ", " "));
             }
@@ -93,7 +93,7 @@ namespace CNCReportPlus
 
             // The folder is created before the logo images below are saved into it, because
             // Image.Save does not create missing directories.
-            Directory.CreateDirectory(Path.GetDirectoryName(html_file_path) + "\\images_" + Path.GetFileNameWithoutExtension(report_file_name));
+            Directory.CreateDirectory(Path.GetDirectoryName(html_file_path) + "\\images_" + report_file_name);
             // Application.OpenForms returns null for a name that is not open, so the MainView form
             // must be open when the report is built.
             TextBox textBoxhtml = (TextBox)Application.OpenForms["MainView"].Controls["textBox_image_title_file_name"];
@@ -101,14 +101,11 @@ namespace CNCReportPlus
             // Mastercam user directory. The img tag below rebuilds the same target path by hand,
             // so both must stay in step with copy_images_to_root's folder naming.
             copy_images_to_root(Mastercam.IO.SettingsManager.UserDirectory + "Norsavik CNC\\" + textBoxhtml.Text, html_file_path);
-            // The embedded logos are written as PNG files so the report can link to them by path.
-            // The first one is saved under the name NorsavikCNC.png.
-            Properties.Resources.NorsavikCNC.Save(Path.GetDirectoryName(html_file_path) + "\\images_" + Path.GetFileNameWithoutExtension(report_file_name) + "\\Ses3000CNC.png");
-            Properties.Resources.ReportPlus.Save(Path.GetDirectoryName(html_file_path) + "\\images_" + Path.GetFileNameWithoutExtension(report_file_name) + "\\ReportsPlus.png");
-            Properties.Resources.Mastercam.Save(Path.GetDirectoryName(html_file_path) + "\\images_" + Path.GetFileNameWithoutExtension(report_file_name) + "\\Mastercam.png");
-            Properties.Resources.NorsavikCNC.Dispose();
-            Properties.Resources.ReportPlus.Dispose();
-            Properties.Resources.Mastercam.Dispose();
+            // The embedded logos are written as PNG files so the report can link to them by path,
+            // and each bitmap is disposed once saved. The first one is saved as Ses3000CNC.png.
+            using (System.Drawing.Bitmap logo = Properties.Resources.NorsavikCNC) logo.Save(Path.GetDirectoryName(html_file_path) + "\\images_" + report_file_name + "\\Ses3000CNC.png");
+            using (System.Drawing.Bitmap logo = Properties.Resources.ReportPlus) logo.Save(Path.GetDirectoryName(html_file_path) + "\\images_" + report_file_name + "\\ReportsPlus.png");
+            using (System.Drawing.Bitmap logo = Properties.Resources.Mastercam) logo.Save(Path.GetDirectoryName(html_file_path) + "\\images_" + report_file_name + "\\Mastercam.png");
 
             // The header row has eight columns in total (3+1+2+1+1), which matches the colspan='8'
             // stripe below it.
@@ -117,7 +114,7 @@ namespace CNCReportPlus
             "border:0px; width:13%;" +
             " text-align:left; " +
             "vertical-align: bottom; " + "'>" +
-            "<img width=" + "193px height=" + "49" + " src='" + Path.GetDirectoryName(html_file_path) + "\\images_" + Path.GetFileNameWithoutExtension(report_file_name) + "\\" + textBoxhtml.Text + "'" + " />" +
+            "<img width=" + "193px height=" + "49" + " src='" + Path.GetDirectoryName(html_file_path) + "\\images_" + report_file_name + "\\" + textBoxhtml.Text + "'" + " />" +
             "</th>";
             html_string += "<th style='border:0px; " +
             " width:4% " + "'>" + "</th>";
@@ -126,7 +123,7 @@ namespace CNCReportPlus
                 "border:0px; " +
                 " text-align:right;" +
                 " vertical-align: bottom;" +
-                " " + "'>" + "<img width=" + "148px height=" + "57" + " src='" + Path.GetDirectoryName(html_file_path) + "\\images_" + Path.GetFileNameWithoutExtension(report_file_name) + "\\ReportsPlus.png" + "'" + " />" + "</th>";
+                " " + "'>" + "<img width=" + "148px height=" + "57" + " src='" + Path.GetDirectoryName(html_file_path) + "\\images_" + report_file_name + "\\ReportsPlus.png" + "'" + " />" + "</th>";
             html_string += "<th style='border:0px;" + "'>" + "</th>";
 
 
@@ -135,7 +132,7 @@ namespace CNCReportPlus
             "border:0px; " +
             " text-align:right; " +
             "vertical-align: bottom; " + "'>" +
-            "<img width=" + "191px height=" + "53" + " src='" + Path.GetDirectoryName(html_file_path) + "\\images_" + Path.GetFileNameWithoutExtension(report_file_name) + "\\Mastercam.png" + "'" + " />" +
+            "<img width=" + "191px height=" + "53" + " src='" + Path.GetDirectoryName(html_file_path) + "\\images_" + report_file_name + "\\Mastercam.png" + "'" + " />" +
             "</th>";
 
             html_string += "<tr>";
@@ -418,9 +415,8 @@ namespace CNCReportPlus
                 html_string += "<tr>";
                 foreach (DataGridViewCell cell in row.Cells)
                 {
-                    // Any failure in a cell skips that cell silently. This covers a null Value or
-                    // an image file that cannot be copied. The row then has fewer cells, and the
-                    // cells after the gap shift left under the wrong headers.
+                    // Any failure in a cell, such as a null Value or an image file that cannot be
+                    // copied, leaves that cell empty, so the row keeps its column count.
                     try
                     {
                         // Cells in the image and toolpath columns hold a source file path. Each
@@ -441,7 +437,7 @@ namespace CNCReportPlus
                     }
                     catch
                     {
-
+                        html_string += "<td style='font-weight:normal; text-align:center;  '>" + "</td>";
                     }
 
 

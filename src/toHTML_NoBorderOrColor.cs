@@ -54,10 +54,9 @@ namespace CNCReportPlus
 
             }
             // A blank separator pair, followed by blank padding rows so the details column has
-            // cells beside the cost rows. The loop bound is recomputed on every pass as the list
-            // grows.
+            // cells beside the cost rows, until it is as long as the cost list.
             temp_report_list.Add(new KeyValuePair<string, string>(" ", " "));
-            for (int temp_i = 0; temp_i < globalvars.html_maliyet_listesi.Count - temp_report_list.Count; temp_i++)
+            while (temp_report_list.Count < globalvars.html_maliyet_listesi.Count)
             {
                 temp_report_list.Add(new KeyValuePair<string, string>(" ", " "));
             }
@@ -78,19 +77,16 @@ namespace CNCReportPlus
                 "font-family:calibri" + "'>";
 
             // The image folder must exist before the embedded logos are saved into it.
-            Directory.CreateDirectory(Path.GetDirectoryName(html_file_path) + "\\images_" + Path.GetFileNameWithoutExtension(report_file_name));
+            Directory.CreateDirectory(Path.GetDirectoryName(html_file_path) + "\\images_" + report_file_name);
             // Application.OpenForms returns null when MainView is not open, and the cast and
             // Controls lookup then throw.
             TextBox textBoxhtml = (TextBox)Application.OpenForms["MainView"].Controls["textBox_image_title_file_name"];
             // The header logo is copied from the Mastercam user directory. The src below rebuilds
             // the same images_<report name> path by hand.
             copy_images_to_root(Mastercam.IO.SettingsManager.UserDirectory + "Norsavik CNC\\" + textBoxhtml.Text, html_file_path);
-            Properties.Resources.NorsavikCNC.Save(Path.GetDirectoryName(html_file_path) + "\\images_" + Path.GetFileNameWithoutExtension(report_file_name) + "\\Ses3000CNC.png");
-            Properties.Resources.ReportPlus.Save(Path.GetDirectoryName(html_file_path) + "\\images_" + Path.GetFileNameWithoutExtension(report_file_name) + "\\ReportsPlus.png");
-            Properties.Resources.Mastercam.Save(Path.GetDirectoryName(html_file_path) + "\\images_" + Path.GetFileNameWithoutExtension(report_file_name) + "\\Mastercam.png");
-            Properties.Resources.NorsavikCNC.Dispose();
-            Properties.Resources.ReportPlus.Dispose();
-            Properties.Resources.Mastercam.Dispose();
+            using (System.Drawing.Bitmap logo = Properties.Resources.NorsavikCNC) logo.Save(Path.GetDirectoryName(html_file_path) + "\\images_" + report_file_name + "\\Ses3000CNC.png");
+            using (System.Drawing.Bitmap logo = Properties.Resources.ReportPlus) logo.Save(Path.GetDirectoryName(html_file_path) + "\\images_" + report_file_name + "\\ReportsPlus.png");
+            using (System.Drawing.Bitmap logo = Properties.Resources.Mastercam) logo.Save(Path.GetDirectoryName(html_file_path) + "\\images_" + report_file_name + "\\Mastercam.png");
 
             // Eight header columns (3+1+2+1+1), matching colspan='8' on the stripe.
             html_string += "<th colspan='3' style='padding:0px; " +
@@ -98,7 +94,7 @@ namespace CNCReportPlus
             "border:0px; width:13%;" +
             " text-align:left; " +
             "vertical-align: bottom; " + "'>" +
-            "<img width=" + "193px height=" + "49" + " src='" + Path.GetDirectoryName(html_file_path) + "\\images_" + Path.GetFileNameWithoutExtension(report_file_name) + "\\" + textBoxhtml.Text + "'" + " />" +
+            "<img width=" + "193px height=" + "49" + " src='" + Path.GetDirectoryName(html_file_path) + "\\images_" + report_file_name + "\\" + textBoxhtml.Text + "'" + " />" +
             "</th>";
             html_string += "<th style='border:0px; " +
             " width:4% " + "'>" + "</th>";
@@ -106,7 +102,7 @@ namespace CNCReportPlus
                 "border:0px; " +
                 " text-align:right;" +
                 " vertical-align: bottom;" +
-                " " + "'>" + "<img width=" + "148px height=" + "57" + " src='" + Path.GetDirectoryName(html_file_path) + "\\images_" + Path.GetFileNameWithoutExtension(report_file_name) + "\\ReportsPlus.png" + "'" + " />" + "</th>";
+                " " + "'>" + "<img width=" + "148px height=" + "57" + " src='" + Path.GetDirectoryName(html_file_path) + "\\images_" + report_file_name + "\\ReportsPlus.png" + "'" + " />" + "</th>";
             html_string += "<th style='border:0px;" + "'>" + "</th>";
 
 
@@ -115,7 +111,7 @@ namespace CNCReportPlus
             "border:0px; " +
             " text-align:right; " +
             "vertical-align: bottom; " + "'>" +
-            "<img width=" + "191px height=" + "53" + " src='" + Path.GetDirectoryName(html_file_path) + "\\images_" + Path.GetFileNameWithoutExtension(report_file_name) + "\\Mastercam.png" + "'" + " />" +
+            "<img width=" + "191px height=" + "53" + " src='" + Path.GetDirectoryName(html_file_path) + "\\images_" + report_file_name + "\\Mastercam.png" + "'" + " />" +
             "</th>";
 
             html_string += "<tr>";
@@ -373,7 +369,7 @@ namespace CNCReportPlus
                 foreach (DataGridViewCell cell in row.Cells)
                 {
                     // A failing cell, such as one with a null value or an image that cannot be
-                    // copied, is skipped without output. The cells after it then shift left.
+                    // copied, is written empty, so the cells after it keep their columns.
                     try
                     {
                         // Image and toolpath cells contain file paths. Each file is copied beside
@@ -394,7 +390,7 @@ namespace CNCReportPlus
                     }
                     catch
                     {
-
+                        html_string += "<td style='font-weight:normal; text-align:center;  '>" + "</td>";
                     }
 
 

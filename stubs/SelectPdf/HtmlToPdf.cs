@@ -47,5 +47,8 @@ namespace SelectPdf
             }
             finally { File.Delete(input); }
         }
+
+        /// <summary>Nothing stays held: Save's temporary HTML file is already deleted.</summary>
+        public void Close() { }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -53,6 +54,33 @@ namespace CNCReportPlus.Tests
                 Assert.Equal(new[] { "Contour (2D)", "Drill/Counterbore" }, new[] { sheet.Cell("B31").GetString(), sheet.Cell("B32").GetString() });
             }
             Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(dir, "mill_part.pdf")).Substring(0, 4));
+        }
+
+        [Fact]
+        public void AnExcelReportAloneListsEachCostUnderItsOwnLabel()
+        {
+            Open();
+            Try.Open("Node_options");
+            Try.Page<CheckBox>("checkbox_html").Checked = false;
+            Try.Page<CheckBox>("checkBox_pdf").Checked = false;
+
+            Try.Generate();
+
+            Assert.True(File.Exists(Host.UserDirectory + "Norsavik CNC/Reports/mill_part.xlsx"));
+            Assert.Contains(new KeyValuePair<string, string>("Elektrik Maliyeti:", "0.52"), globalvars.html_maliyet_listesi);
+            Assert.Contains(new KeyValuePair<string, string>("İşçilik Bedeli:", "1.19"), globalvars.html_maliyet_listesi);
+        }
+
+        [Fact]
+        public void ABlankPowerFieldCountsAsNoConsumption()
+        {
+            Open();
+            Try.Open("Node_cost");
+            Try.Page<TextBox>("textBox_eharcama").Text = " ";
+
+            Try.Generate();
+
+            Assert.Contains(">0 kWh</td>", File.ReadAllText(Host.UserDirectory + "Norsavik CNC/Reports/mill_part.html"));
         }
 
         [Fact]

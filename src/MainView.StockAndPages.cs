@@ -29,7 +29,7 @@ namespace CNCReportPlus
     /// cylindrical box option overrides the smaller-volume choice unless the geometry already sits
     /// on level 130001.
     /// </summary>
-    private double BoundryBoxVolume(Geometry geo0, bool newSolid)
+    private double BoundingBoxVolume(Geometry geo0, bool newSolid)
     {
         // Only a warning; the calculation still runs when the construction view is not 3D.
         if (Mastercam.IO.ViewManager.IsConstructionView3D()==false) MessageBox.Show("Katı geometri(kütük) bilgilerin doğru hesaplanabilmesi için lütfen yapı düzlemi modunun 3B olacak şekilde değiştirin.");
@@ -343,7 +343,7 @@ namespace CNCReportPlus
                 // When multibody is checked, this path returns 0.
                 if (checkBox_multibody.Checked == false)
                 {
-                    stock_volume = BoundryBoxVolume(null, newSolid);
+                    stock_volume = BoundingBoxVolume(null, newSolid);
                 }
             }
             return stock_volume;

@@ -483,7 +483,6 @@ namespace CNCReportPlus
                     }
                 }
                 List<string> xmlpath = new List<string>();
-                xmlpath = new List<string>();
                 // Templates are passed in the same order as the groups in setp. The same combined
                 // preview flag is used for both preview arguments.
                 ReportManager.RunSetupSheetNoDialog(ref titems, ref templatepath, checkBox_partPrev.Checked || checkbox_previews.Checked||checkBox_toolPreviews.Checked, checkBox_partPrev.Checked||checkbox_previews.Checked || checkBox_toolPreviews.Checked, true, 1, false, false,ref xmlpath, isPost2016RequiredFound);
@@ -497,7 +496,7 @@ namespace CNCReportPlus
                 globalvars.xmlpathS = new List<string>(xmlpath);
                 SelectionManager.UnselectAllGeometry();
                 bool writedata = false;
-                var wh = new WriteToDatadridview();
+                var writer = new WriteToDataGridView();
                 foreach (var o in globalvars.xmlpathS)
                 {
                     // writedata is true only for the last XML file. The earlier files are
@@ -507,9 +506,9 @@ namespace CNCReportPlus
                         writedata = true;
                     }
                     treeView1.Nodes.Clear();
-                    wh.write2(o,writedata);
+                    writer.write2(o,writedata);
                 }                
-                wh.toHtmlorExcel();
+                writer.toHtmlorExcel();
                 // The density text is toggled again to force a recompute after the report is
                 // built.
                 string density = yogunluk.Text;

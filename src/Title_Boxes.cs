@@ -81,7 +81,7 @@ namespace CNCReportPlus
         /// <summary>
         /// Stores the value of a title and shows it in every value box whose title is that one.
         /// </summary>
-        public void set_title_vlaue(string title, string value)
+        public void set_title_value(string title, string value)
         {
             title = translate_Lang.translate_to_English(title);
             globalvars.itemsDict[title] = value;

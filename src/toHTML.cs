@@ -640,11 +640,11 @@ namespace CNCReportPlus
                 if (autolandscape)
                 {
                     string htmlpdfreplace = html.Replace("<br>PDF_Format_Checked__</br>", "<br></br>");
-                    convert.ConverHtmltoPdf(htmlpdfreplace, reportoutputfolder + "\\" + path2);
+                    convert.ConvertHtmltoPdf(htmlpdfreplace, reportoutputfolder + "\\" + path2);
                 }
                 else
                 {
-                    convert.ConverHtmltoPdf(html, reportoutputfolder + "\\" + path2);
+                    convert.ConvertHtmltoPdf(html, reportoutputfolder + "\\" + path2);
                 }
             }
         }
@@ -654,7 +654,7 @@ namespace CNCReportPlus
         /// </summary>
         public class ConvertHtmlPDF
         {
-            public bool ConverHtmltoPdf(string html, string pdffile)
+            public bool ConvertHtmltoPdf(string html, string pdffile)
             {
                 CheckBox checkBox_landscape = Application.OpenForms["MainView"].Controls["checkBox_landscape"] as CheckBox;
 

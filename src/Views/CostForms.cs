@@ -291,7 +291,7 @@ namespace CNCReportPlus.Views
          (Application.OpenForms["MainView"].Controls["yogunluk"] as TextBox).Text = this.dataGridView1.SelectedRows[0].Cells[1].Value.ToString().Trim();
          // The name goes to the report title box, and the density goes to the main form's
          // "yogunluk" box.
-         new Title_Boxes().set_title_vlaue("Malzeme", this.dataGridView1.SelectedRows[0].Cells[0].Value.ToString().Trim());
+         new Title_Boxes().set_title_value("Malzeme", this.dataGridView1.SelectedRows[0].Cells[0].Value.ToString().Trim());
          this.write_data_to_file();
          this.Close();
       }
@@ -474,14 +474,14 @@ namespace CNCReportPlus.Views
    /// Entry box for the hourly CNC cost. The caller reads the typed value after the dialog closes
    /// with DialogResult.OK from btn1.
    /// </summary>
-   public class PrompDialog : Form
+   public class PromptDialog : Form
     {
         private System.ComponentModel.IContainer components;
         private Button btn1;
         private TextBox txtbox1;
         private TextBox txtbox2;
 
-        public PrompDialog()
+        public PromptDialog()
         {
             InitializeComponent();
             // Focus starts in the editable value box. The box beside it is read-only.
@@ -550,7 +550,7 @@ namespace CNCReportPlus.Views
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
-            Name = "PrompDialog";
+            Name = "PromptDialog";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "CNC Maliyeti (Maliyet/Saat)";
             ResumeLayout(false);

@@ -9,7 +9,7 @@ namespace CNCReportPlus
     /// Turns the setup sheets of one report into MainView's report grid, the cycle time and the
     /// cost entries, then hands them to the Excel or HTML writer.
     /// </summary>
-    public class WriteToDatadridview
+    public class WriteToDataGridView
     {
         /// <summary>
         /// Operations of every setup sheet read so far, each as element name to value.

@@ -98,16 +98,16 @@ namespace CNCReportPlus
             if (mainViewOpen == false)
             {
 
-                MainView bppdlg = new MainView();
-                System.Windows.Forms.IWin32Window winObj = Control.FromHandle(MastercamWindow.GetHandle().Handle);
+                MainView mainView = new MainView();
+                System.Windows.Forms.IWin32Window mastercamWindow = Control.FromHandle(MastercamWindow.GetHandle().Handle);
 
-                bppdlg.TopLevel = true;
-                ModelessDialogTabsHandler bppdlgtabs = new ModelessDialogTabsHandler((Control)bppdlg);
-                if (!bppdlg.IsDisposed)
+                mainView.TopLevel = true;
+                new ModelessDialogTabsHandler(mainView);
+                if (!mainView.IsDisposed)
                 {
 
-                    bppdlg.StartPosition = FormStartPosition.CenterScreen;
-                    bppdlg.Show(winObj);
+                    mainView.StartPosition = FormStartPosition.CenterScreen;
+                    mainView.Show(mastercamWindow);
 
 
                 }
@@ -159,18 +159,18 @@ namespace CNCReportPlus
                 return MCamReturn.NoErrors;
             }
 
-            MainView bppdlg = new MainView();
-            IWin32Window winObj = Control.FromHandle(MastercamWindow.GetHandle().Handle);
+            MainView mainView = new MainView();
+            IWin32Window mastercamWindow = Control.FromHandle(MastercamWindow.GetHandle().Handle);
 
-            bppdlg.TopLevel = true;
-            ModelessDialogTabsHandler bppdlgtabs = new ModelessDialogTabsHandler((Control)bppdlg);
-            if (!bppdlg.IsDisposed)
+            mainView.TopLevel = true;
+            new ModelessDialogTabsHandler(mainView);
+            if (!mainView.IsDisposed)
             {
 
-                bppdlg.StartPosition = FormStartPosition.CenterScreen;
-                bppdlg.Show(winObj);
-                bppdlg.WindowState = FormWindowState.Minimized;
-                Button Tamam = (Button)Application.OpenForms[bppdlg.Name].Controls["button_tamam"];
+                mainView.StartPosition = FormStartPosition.CenterScreen;
+                mainView.Show(mastercamWindow);
+                mainView.WindowState = FormWindowState.Minimized;
+                Button Tamam = (Button)Application.OpenForms[mainView.Name].Controls["button_tamam"];
                 // PerformClick does nothing on an invisible button, so it is shown for the click
                 // and hidden again.
                 Tamam.Visible = true;

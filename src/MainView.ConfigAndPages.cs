@@ -115,16 +115,16 @@ namespace CNCReportPlus
             // This dialog closes and a new one is built, so every control is recreated from the
             // saved settings.
             Close();
-            MainView newModelessDialog2 = new MainView();
-            newModelessDialog2.TopLevel = true;
+            MainView newMainView = new MainView();
+            newMainView.TopLevel = true;
             // The Mastercam main window becomes the owner of the new dialog.
-            Control reuslt = Control.FromHandle(Mastercam.Support.UI.MastercamWindow.GetHandle().Handle);
+            Control mastercamWindow = Control.FromHandle(Mastercam.Support.UI.MastercamWindow.GetHandle().Handle);
             // The handler is constructed only for its effect on the dialog; the instance is not
             // kept.
-            new Mastercam.Support.UI.ModelessDialogTabsHandler(newModelessDialog2);
-            newModelessDialog2.StartPosition = FormStartPosition.CenterScreen;
+            new Mastercam.Support.UI.ModelessDialogTabsHandler(newMainView);
+            newMainView.StartPosition = FormStartPosition.CenterScreen;
             // After it is shown, the new dialog's tree gets focus and its first node is selected.
-            newModelessDialog2.Show(reuslt);
+            newMainView.Show(mastercamWindow);
             ((TreeView)Application.OpenForms["MainView"].Controls["panel1"].Controls["treeView2"]).Focus();
             ((TreeView)Application.OpenForms["MainView"].Controls["panel1"].Controls["treeView2"]).SelectedNode = ((TreeView)Application.OpenForms["MainView"].Controls["panel1"].Controls["treeView2"]).Nodes[0];
         }
@@ -140,12 +140,12 @@ namespace CNCReportPlus
         {
             Close();
             Dispose();
-            MainView newModelessDialog2 = new MainView();
-            newModelessDialog2.TopLevel = true;
-            Control reuslt = Control.FromHandle(Mastercam.Support.UI.MastercamWindow.GetHandle().Handle);
-            new Mastercam.Support.UI.ModelessDialogTabsHandler(newModelessDialog2);
-            newModelessDialog2.StartPosition = FormStartPosition.CenterScreen;
-            newModelessDialog2.Show(reuslt);
+            MainView newMainView = new MainView();
+            newMainView.TopLevel = true;
+            Control mastercamWindow = Control.FromHandle(Mastercam.Support.UI.MastercamWindow.GetHandle().Handle);
+            new Mastercam.Support.UI.ModelessDialogTabsHandler(newMainView);
+            newMainView.StartPosition = FormStartPosition.CenterScreen;
+            newMainView.Show(mastercamWindow);
             ((TreeView)Application.OpenForms["MainView"].Controls["panel1"].Controls["treeView2"]).Focus();
             ((TreeView)Application.OpenForms["MainView"].Controls["panel1"].Controls["treeView2"]).SelectedNode = ((TreeView)Application.OpenForms["MainView"].Controls["panel1"].Controls["treeView2"]).Nodes[0];
         }
@@ -222,11 +222,11 @@ namespace CNCReportPlus
             if (treeView2.SelectedNode == treeView2.Nodes["Node_cost"])
             {
                 globalvars.stockVolume = get_stock_volume();
-                string str1 = yogunluk.Text;
+                string density = yogunluk.Text;
                 // Appending a digit and then restoring the text fires two text changes but leaves
                 // the value as it was, so listeners recompute with the new stockVolume.
                 yogunluk.Text = yogunluk.Text + "0";
-                yogunluk.Text = str1;
+                yogunluk.Text = density;
             }
         }
 
@@ -309,9 +309,9 @@ namespace CNCReportPlus
                 cost_Form.BringToFront();
 
                 globalvars.stockVolume = get_stock_volume();
-                string res = yogunluk.Text;
+                string density = yogunluk.Text;
                 yogunluk.Text = yogunluk.Text + "0";
-                yogunluk.Text = res;
+                yogunluk.Text = density;
                 Activate();
             }
             else if (tnod.Name == "Node_options")

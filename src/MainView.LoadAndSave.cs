@@ -466,7 +466,7 @@ namespace CNCReportPlus
             {
                 // Controls[...] looks only at direct children of the form. Each combo box whose
                 // title is "User" overwrites User1, so the last one in the array order wins.
-                if (((ComboBox)Controls["comboBox_"+ s1 +"_title"]).Text == "User")
+                if (Controls["comboBox_"+ s1 +"_title"].Text == "User")
                 {
                     Settings.Default["User1"] = Controls["comboBox_" + s1 + "_value"].Text;
                 }

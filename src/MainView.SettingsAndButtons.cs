@@ -389,9 +389,9 @@ namespace CNCReportPlus
         {
             // Moves the selected visible columns one place left. Nothing moves if there are no
             // visible columns.
-            DataGridViewColumn dataGridView1_firstvisible = dataGridView2.Columns.GetFirstColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+            DataGridViewColumn firstVisible = dataGridView2.Columns.GetFirstColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
 
-            if (dataGridView1_firstvisible == null)
+            if (firstVisible == null)
             {
                 return;
             }
@@ -399,12 +399,12 @@ namespace CNCReportPlus
 
 
 
-            List<DataGridViewColumn> datagrid_All_selecteds = new List<DataGridViewColumn>();
+            List<DataGridViewColumn> selectedColumns = new List<DataGridViewColumn>();
             foreach (DataGridViewColumn item in dataGridView2.SelectedColumns)
             {
                 if (item.Visible == true)
                 {
-                    datagrid_All_selecteds.Add(item);
+                    selectedColumns.Add(item);
 
                 }
 
@@ -413,15 +413,15 @@ namespace CNCReportPlus
             // Columns are moved in ascending display order so each one steps into the slot just
             // freed. For selected columns at 2 and 3: 2 goes to 1, then 3 goes to 2, and they keep
             // their relative order.
-            datagrid_All_selecteds = datagrid_All_selecteds.OrderBy(c => c.DisplayIndex).ToList();
+            selectedColumns = selectedColumns.OrderBy(c => c.DisplayIndex).ToList();
 
 
 
             // When the leftmost visible column is selected, the block is already at the edge and
             // nothing moves.
-            if (dataGridView1_firstvisible.Selected == false)
+            if (firstVisible.Selected == false)
             {
-                foreach (DataGridViewColumn item in datagrid_All_selecteds)
+                foreach (DataGridViewColumn item in selectedColumns)
                 {
 
                     item.DisplayIndex -= 1;
@@ -442,21 +442,21 @@ namespace CNCReportPlus
         {
             // Mirror of the move-left handler. It moves the selected visible columns one place
             // right.
-            DataGridViewColumn dataGridView1_lastvisible = dataGridView2.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+            DataGridViewColumn lastVisible = dataGridView2.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
 
-            if (dataGridView1_lastvisible == null)
+            if (lastVisible == null)
             {
                 return;
             }
 
 
 
-            List<DataGridViewColumn> datagrid_All_selecteds = new List<DataGridViewColumn>();
+            List<DataGridViewColumn> selectedColumns = new List<DataGridViewColumn>();
             foreach (DataGridViewColumn item in dataGridView2.SelectedColumns)
             {
                 if (item.Visible == true)
                 {
-                    datagrid_All_selecteds.Add(item);
+                    selectedColumns.Add(item);
 
                 }
 
@@ -464,13 +464,13 @@ namespace CNCReportPlus
 
             // Descending order lets the rightmost column move first. For columns at 4 and 5: 5
             // goes to 6, then 4 goes to 5.
-            datagrid_All_selecteds = datagrid_All_selecteds.OrderByDescending(c => c.DisplayIndex).ToList();
+            selectedColumns = selectedColumns.OrderByDescending(c => c.DisplayIndex).ToList();
 
 
 
-            if (dataGridView1_lastvisible.Selected == false)
+            if (lastVisible.Selected == false)
             {
-                foreach (DataGridViewColumn item in datagrid_All_selecteds)
+                foreach (DataGridViewColumn item in selectedColumns)
                 {
                     item.DisplayIndex += 1;
                 }
@@ -577,20 +577,20 @@ namespace CNCReportPlus
         private void deleteRecentFiles(string pathDir)
         {
             DirectoryInfo directoryInfo = new DirectoryInfo(pathDir);
-            List<DirectoryInfo> files = directoryInfo.GetDirectories().OrderByDescending(f => f.LastWriteTime).ToList();
+            List<DirectoryInfo> folders = directoryInfo.GetDirectories().OrderByDescending(f => f.LastWriteTime).ToList();
 
-            if (files.Count > 6)
+            if (folders.Count > 6)
             {
-                foreach (var file in files.Skip(5))
+                foreach (var folder in folders.Skip(5))
                 {
                     try
                     {
-                        file.Delete(true);
-                        Console.WriteLine("Deleted: " + file.FullName);
+                        folder.Delete(true);
+                        Console.WriteLine("Deleted: " + folder.FullName);
                     }
                     catch (Exception ex)
                     {
-                        Console.WriteLine("Error deleting file " + file.FullName + ": " + ex.Message);
+                        Console.WriteLine("Error deleting file " + folder.FullName + ": " + ex.Message);
                     }
                 }
             }
@@ -659,8 +659,8 @@ namespace CNCReportPlus
 
             // Version and language are read before Reset so they can be put back. Reset would
             // otherwise return them to their defaults.
-            string v = Properties.Settings.Default.Version.ToString();
-            string lang = Properties.Settings.Default.Language.ToString();
+            string version = Properties.Settings.Default.Version;
+            string lang = Properties.Settings.Default.Language;
             if (MessageBox.Show(translate_Lang.translate_to_English("Varsayılan ayarları yüklemek istediğinizden emin misiniz?"), translate_Lang.translate_to_English("Varsayılan"), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
 
@@ -706,7 +706,7 @@ namespace CNCReportPlus
 
 
                 Properties.Settings.Default.Reset();
-                Properties.Settings.Default.Version = v;
+                Properties.Settings.Default.Version = version;
                 Properties.Settings.Default.Language = lang;
 
 
@@ -717,14 +717,14 @@ namespace CNCReportPlus
                 // Settings are reloaded by closing this form and opening a new instance parented
                 // to the main application window.
                 Close();
-                MainView form1 = new MainView() { TopLevel = true };
+                MainView newMainView = new MainView() { TopLevel = true };
                 Control window = Control.FromHandle(MastercamWindow.GetHandle().Handle);
 
-                new ModelessDialogTabsHandler(form1);
+                new ModelessDialogTabsHandler(newMainView);
 
-                form1.StartPosition = FormStartPosition.CenterScreen;
+                newMainView.StartPosition = FormStartPosition.CenterScreen;
 
-                form1.Show(window);
+                newMainView.Show(window);
                 (Application.OpenForms["MainView"].Controls["panel1"].Controls["treeView2"] as TreeView).Focus();
                 (Application.OpenForms["MainView"].Controls["panel1"].Controls["treeView2"] as TreeView).SelectedNode = (Application.OpenForms["MainView"].Controls["panel1"].Controls["treeView2"] as TreeView).Nodes[0];
             }

@@ -320,7 +320,6 @@ namespace CNCReportPlus
 
             if (geoMain.Count != 0)
             {
-                geoA = new Geometry[geoMain.Count];
                 geoA = geoMain.ToArray();
             }
             else
@@ -416,7 +415,7 @@ namespace CNCReportPlus
     private void textBox_hazirlik_KeyPress(object sender, KeyPressEventArgs e)
     {
         // Allows only the digits 0-9 and backspace (8), so preparation time stays a whole number.
-        if ((e.KeyChar < 48 || e.KeyChar > 57) && e.KeyChar != 08)
+        if ((e.KeyChar < 48 || e.KeyChar > 57) && e.KeyChar != (char)Keys.Back)
         {
             e.Handled = true;
         }
@@ -424,7 +423,7 @@ namespace CNCReportPlus
 
     private void textBox_bekleme_KeyPress(object sender, KeyPressEventArgs e)
     {
-        if ((e.KeyChar < 48 || e.KeyChar > 57) && e.KeyChar != 08)
+        if ((e.KeyChar < 48 || e.KeyChar > 57) && e.KeyChar != (char)Keys.Back)
         {
             e.Handled = true;
         }
@@ -435,7 +434,7 @@ namespace CNCReportPlus
     {
         // Also allows '.' (46), so other costs may have a fraction. The dot can still be typed
         // more than once.
-        if ((e.KeyChar < 48 || e.KeyChar > 57) && e.KeyChar != 46 && e.KeyChar != 08)
+        if ((e.KeyChar < 48 || e.KeyChar > 57) && e.KeyChar != 46 && e.KeyChar != (char)Keys.Back)
         {
             e.Handled = true;
         }
@@ -742,23 +741,23 @@ namespace CNCReportPlus
 
 
         savesettings();
-        SettingsPropertyValueCollection gg = CNCReportPlus.Properties.Settings.Default.PropertyValues;
+        SettingsPropertyValueCollection settingValues = CNCReportPlus.Properties.Settings.Default.PropertyValues;
 
         // The chosen file is opened as an exe config, so every setting is written as an
         // appSettings key and value. Existing keys are updated.
         System.Configuration.Configuration config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap() { ExeConfigFilename = filepath }, ConfigurationUserLevel.None);
-        foreach (SettingsPropertyValue gi in gg)
+        foreach (SettingsPropertyValue setting in settingValues)
         {
-            if (config.AppSettings.Settings[gi.Name] == null) config.AppSettings.Settings.Add(gi.Name, gi.PropertyValue.ToString());
-            else config.AppSettings.Settings[gi.Name].Value = gi.PropertyValue.ToString();
+            if (config.AppSettings.Settings[setting.Name] == null) config.AppSettings.Settings.Add(setting.Name, setting.PropertyValue.ToString());
+            else config.AppSettings.Settings[setting.Name].Value = setting.PropertyValue.ToString();
         }
 
-        string parentDirectoryP = SettingsManager.UserDirectory + "Norsavik CNC";
-        string parentDirectoryG = SettingsManager.UserDirectory + "Norsavik CNC\\Config\\";
+        string userDataDir = SettingsManager.UserDirectory + "Norsavik CNC";
+        string configDir = SettingsManager.UserDirectory + "Norsavik CNC\\Config\\";
 
         // The user folder is copied into a Config subfolder named after the config file. That
         // Config folder lies inside the source tree itself.
-        CopyDirectory(parentDirectoryP, parentDirectoryG + Path.GetFileNameWithoutExtension(saveFileDialog_config.FileName), true);
+        CopyDirectory(userDataDir, configDir + Path.GetFileNameWithoutExtension(saveFileDialog_config.FileName), true);
 
         // Full mode writes every setting, not only the changed ones.
         config.Save(ConfigurationSaveMode.Full, false);

@@ -111,7 +111,7 @@ namespace CNCReportPlus
                                 // ",A,C".
                                 if (setting == "datagridviewitems")
                                 {
-                                    var list2 = (Properties.Settings.Default.listitems + Properties.Settings.Default.datagridviewitems).Split(',').ToList();
+                                    var knownItems = (Properties.Settings.Default.listitems + Properties.Settings.Default.datagridviewitems).Split(',').ToList();
                                     var inputList = val.Split(',').ToList();
                                     List<string> coincidentItems = new List<string>();
                                     foreach (var item in inputList)
@@ -119,14 +119,14 @@ namespace CNCReportPlus
                                         // The leading comma makes Split produce empty entries, so
                                         // empty items are filtered out here and in the joins
                                         // below.
-                                        if (list2.Contains(item) && !string.IsNullOrEmpty(item)) coincidentItems.Add(item);
+                                        if (knownItems.Contains(item) && !string.IsNullOrEmpty(item)) coincidentItems.Add(item);
                                     }
                                     foreach (var item in coincidentItems)
                                     {
-                                        if (!string.IsNullOrEmpty(item)) list2.Remove(item);
+                                        if (!string.IsNullOrEmpty(item)) knownItems.Remove(item);
                                     }
                                     var coincidentString = string.Join(",", coincidentItems.Where(item => !string.IsNullOrEmpty(item)));
-                                    var remainingString = string.Join(",", list2.Where(item => !string.IsNullOrEmpty(item)));
+                                    var remainingString = string.Join(",", knownItems.Where(item => !string.IsNullOrEmpty(item)));
                                     // Both lists are stored with a leading comma, the same form
                                     // the defaults use.
                                     Properties.Settings.Default.datagridviewitems = coincidentString.StartsWith(",") ? coincidentString : "," + coincidentString;
@@ -155,29 +155,29 @@ namespace CNCReportPlus
             Properties.Settings.Default.Language = langright;
             Properties.Settings.Default.Save();
 
-            string username = userdir + "Norsavik CNC\\Liste";
-            string resourType = "CNCReportPlus.Resources.Headers";
+            string listDir = userdir + "Norsavik CNC\\Liste";
+            string resourcePrefix = "CNCReportPlus.Resources.Headers";
             if (Properties.Settings.Default.Language == "TR")
-                resourType = "CNCReportPlus.Resources.TRHeaders";
+                resourcePrefix = "CNCReportPlus.Resources.TRHeaders";
 
-            var reso = Assembly.GetExecutingAssembly().GetManifestResourceNames();
-            if (!Directory.Exists(username))
+            var resourceNames = Assembly.GetExecutingAssembly().GetManifestResourceNames();
+            if (!Directory.Exists(listDir))
             {
                 // Extract and copy resources to the specified directory
-                ExtractAndCopyFilesFromFolder(resourType, username);
+                ExtractAndCopyFilesFromFolder(resourcePrefix, listDir);
             }
             else
             {
-                foreach (var r in reso)
+                foreach (var r in resourceNames)
                 {
-                    if (r.StartsWith(resourType))
+                    if (r.StartsWith(resourcePrefix))
                     {
                         // Embedded resource names carry the resource prefix. It is stripped to get
                         // the file name on disk. A single missing file triggers a full
                         // re-extraction, and the scan then stops.
-                        if (!File.Exists(System.IO.Path.Combine(username, System.IO.Path.GetFileName(r)).Replace(resourType + ".", "")))
+                        if (!File.Exists(System.IO.Path.Combine(listDir, System.IO.Path.GetFileName(r)).Replace(resourcePrefix + ".", "")))
                         {
-                            ExtractAndCopyFilesFromFolder(resourType, username);
+                            ExtractAndCopyFilesFromFolder(resourcePrefix, listDir);
                             break;
                         }
                     }
@@ -394,8 +394,8 @@ namespace CNCReportPlus
                 List<string> setp = new List<string>();
                 List<string> templatepath = new List<string>();
                 List<int> distinctGroupIDs = new List<int>();
-                List<Mastercam.Support.Group> tbEXPList = new List<Mastercam.Support.Group>();
-                GroupManager.GetAllGroups(tbEXPList, true);
+                List<Mastercam.Support.Group> groups = new List<Mastercam.Support.Group>();
+                GroupManager.GetAllGroups(groups, true);
                 // Each machine group appears only once in setp. Its product type comes from the
                 // first selected operation found in that group.
                 foreach (var op in SearchManager.GetOperationData())                
@@ -411,23 +411,23 @@ namespace CNCReportPlus
                 // excluded. Later it uses the mill template with the post-2016 flag.
                 foreach(var a in distinctGroupIDs)
                 {
-                    int n2 = SearchManager.GetOperationData().Count(m => m.Selected && m.MachineGroupID == a && m.ProductType == ProductType.Lathe);
-                    int n1 = SearchManager.GetOperationData().Count(m => m.Selected && m.MachineGroupID == a && m.ProductType == ProductType.Mill); 
-                    int n3 = SearchManager.GetOperationData().Count(m => m.Selected && m.MachineGroupID == a && m.ProductType == ProductType.Router);
-                    if (n1 > 0)
+                    int latheCount = SearchManager.GetOperationData().Count(m => m.Selected && m.MachineGroupID == a && m.ProductType == ProductType.Lathe);
+                    int millCount = SearchManager.GetOperationData().Count(m => m.Selected && m.MachineGroupID == a && m.ProductType == ProductType.Mill); 
+                    int routerCount = SearchManager.GetOperationData().Count(m => m.Selected && m.MachineGroupID == a && m.ProductType == ProductType.Router);
+                    if (millCount > 0)
                     {
-                        if (n2 > 0 || n3 > 0)
+                        if (latheCount > 0 || routerCount > 0)
                             excluded.Add(a);
                     }
                     else
-                    if (n2 > 0)
+                    if (latheCount > 0)
                     {
-                        if (n1 > 0 || n3 > 0)
+                        if (millCount > 0 || routerCount > 0)
                             excluded.Add(a);
                     }
-                    else if (n3 > 0)
+                    else if (routerCount > 0)
                     {
-                        if (n2 > 0 || n1 > 0)
+                        if (latheCount > 0 || millCount > 0)
                             excluded.Add(a);
                     }
                 }
@@ -442,8 +442,8 @@ namespace CNCReportPlus
                     setp = new List<string>(setp.Distinct());
                     foreach (var group in setp)
                     {
-                        var gstr = group.Split(',')[0].Trim().ToString();
-                        var pstr = group.Split(',')[1].Trim().ToString();
+                        var gstr = group.Split(',')[0].Trim();
+                        var pstr = group.Split(',')[1].Trim();
                         int gid = 0;
                         // If a field fails to parse, the id stays 0 and falls through to the
                         // default mill template.

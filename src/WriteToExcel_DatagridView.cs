@@ -358,7 +358,7 @@ namespace CNCReportPlus
             // #############################
             // # GIVE VALUES TO ARRAY      # 
             // #############################
-            object[,] tbl1 = new object[dgv.Rows.Count, dgv.Columns.Count + (initial_colspan) * images_picture_offset];
+            object[,] tablevalues = new object[dgv.Rows.Count, dgv.Columns.Count + (initial_colspan) * images_picture_offset];
 
             for (int i = 0; i < dgv.Rows.Count - 1; i++)
             {
@@ -373,36 +373,36 @@ namespace CNCReportPlus
                         // The row is first set to 87 points so the picture anchors into a tall
                         // row; it is reset from the scaled picture height below.
                         wrksht.Row(i + 1 + start_cell_row).Height = 87;
-                        var picy = wrksht.AddPicture(dgv.Rows[i].Cells["TOOLIMAGE"].Value.ToString()).MoveTo(wrksht.Cell(i + 1 + start_cell_row, start_cell_col + 1 + initial_colspan), new System.Drawing.Point()
+                        var toolpicture = wrksht.AddPicture(dgv.Rows[i].Cells["TOOLIMAGE"].Value.ToString()).MoveTo(wrksht.Cell(i + 1 + start_cell_row, start_cell_col + 1 + initial_colspan), new System.Drawing.Point()
                         { X = 1, Y = 1 }).WithPlacement(ClosedXML.Excel.Drawings.XLPicturePlacement.Move);
-                        var picy2 = wrksht.AddPicture(dgv.Rows[i].Cells["IMAGE"].Value.ToString()).MoveTo(wrksht.Cell(i + 1 + start_cell_row, start_cell_col), new System.Drawing.Point()
+                        var toolpathpicture = wrksht.AddPicture(dgv.Rows[i].Cells["IMAGE"].Value.ToString()).MoveTo(wrksht.Cell(i + 1 + start_cell_row, start_cell_col), new System.Drawing.Point()
                         { X = 1, Y = 1 }).WithPlacement(ClosedXML.Excel.Drawings.XLPicturePlacement.Move);
                         // Scale factors here are named the opposite way to the columns they use:
-                        // picy (tool image) is sized to the column after the first, picy2 (IMAGE)
+                        // toolpicture (tool image) is sized to the column after the first, toolpathpicture (IMAGE)
                         // to the first column, each widened to 2 or 3 columns by image size.
-                        double modelcellwidth = wrksht.Column(start_cell_col + 1).Width/ picy.Width * 7.26;
-                        double toolcellwidth = (wrksht.Column(start_cell_col).Width) / picy2.Width * 7.26;
+                        double modelcellwidth = wrksht.Column(start_cell_col + 1).Width/ toolpicture.Width * 7.26;
+                        double toolcellwidth = (wrksht.Column(start_cell_col).Width) / toolpathpicture.Width * 7.26;
                         if (imagecolsize > 1)
                         {
                             if (imagecolsize > 2)
                             {
-                                modelcellwidth = (wrksht.Column(start_cell_col + 3).Width + wrksht.Column(start_cell_col + 4).Width + wrksht.Column(start_cell_col + 5).Width) / picy.Width * 7.26;
-                                toolcellwidth = (wrksht.Column(start_cell_col).Width + wrksht.Column(start_cell_col + 1).Width + wrksht.Column(start_cell_col + 2).Width) / picy2.Width * 7.26;
+                                modelcellwidth = (wrksht.Column(start_cell_col + 3).Width + wrksht.Column(start_cell_col + 4).Width + wrksht.Column(start_cell_col + 5).Width) / toolpicture.Width * 7.26;
+                                toolcellwidth = (wrksht.Column(start_cell_col).Width + wrksht.Column(start_cell_col + 1).Width + wrksht.Column(start_cell_col + 2).Width) / toolpathpicture.Width * 7.26;
                             }
                             else if (imagecolsize < 3)
                             {
-                                modelcellwidth = (wrksht.Column(start_cell_col + 2).Width + wrksht.Column(start_cell_col + 3).Width) / picy.Width * 7.26;
-                                toolcellwidth = (wrksht.Column(start_cell_col).Width + wrksht.Column(start_cell_col + 1).Width) / picy2.Width * 7.26;
+                                modelcellwidth = (wrksht.Column(start_cell_col + 2).Width + wrksht.Column(start_cell_col + 3).Width) / toolpicture.Width * 7.26;
+                                toolcellwidth = (wrksht.Column(start_cell_col).Width + wrksht.Column(start_cell_col + 1).Width) / toolpathpicture.Width * 7.26;
                             }
                         }
-                        picy.Scale(modelcellwidth, false);
-                        picy2.Scale(toolcellwidth, false);
-                        wrksht.Row(i + 1 + start_cell_row).Height = picy.Height *.76;
+                        toolpicture.Scale(modelcellwidth, false);
+                        toolpathpicture.Scale(toolcellwidth, false);
+                        wrksht.Row(i + 1 + start_cell_row).Height = toolpicture.Height *.76;
                         // Moves the IMAGE picture down to center it vertically in the row. Row
                         // height is in points and picture height in pixels, so the offset is
                         // approximate; Math.Abs keeps it non-negative when the picture is taller.
-                        picy2.MoveTo(wrksht.Cell(i + 1 + start_cell_row, start_cell_col), new System.Drawing.Point
-                        { Y = Math.Abs((int)(Math.Floor((wrksht.Row(i + 1 + start_cell_row).Height - picy2.Height) / 2))) });
+                        toolpathpicture.MoveTo(wrksht.Cell(i + 1 + start_cell_row, start_cell_col), new System.Drawing.Point
+                        { Y = Math.Abs((int)(Math.Floor((wrksht.Row(i + 1 + start_cell_row).Height - toolpathpicture.Height) / 2))) });
                     }
 }
                 }
@@ -448,7 +448,7 @@ namespace CNCReportPlus
         // blank. Other values shift right past the image columns.
         if ((dgv.Rows[i].Cells[j].OwningColumn.HeaderText != "TOOLIMAGE")&& (dgv.Rows[i].Cells[j].OwningColumn.HeaderText != "Takım Yolu"))
         {
-            tbl1[i, j + initial_colspan * images_picture_offset] = dgv.Rows[i].Cells[j].Value;
+            tablevalues[i, j + initial_colspan * images_picture_offset] = dgv.Rows[i].Cells[j].Value;
         }
     }
 }
@@ -464,11 +464,11 @@ namespace CNCReportPlus
             {
                 for (int j = 0; j < excelworksheetCommentsRangeSel.RowCount(); j++)
                 {
-                    if (tbl1[j, i] == null)
+                    if (tablevalues[j, i] == null)
                     { excelworksheetCommentsRangeSel.Cell(j + 1, i + 1).Value = ""; }
                     else
                     {
-                        ConvertValueToAppropriateTypeAndAssign(excelworksheetCommentsRangeSel.Cell(j + 1, i + 1), tbl1[j, i]);
+                        ConvertValueToAppropriateTypeAndAssign(excelworksheetCommentsRangeSel.Cell(j + 1, i + 1), tablevalues[j, i]);
                     }
 
                 }
@@ -647,7 +647,7 @@ namespace CNCReportPlus
                     TimeSpan cncTime = TimeSpan.FromSeconds(toplamsaat * 3600 + toplamdk * 60 + toplamsn);//CNC Machining Time
 
                     string htmltabcncsure = string.Format("{0:00}:{1:00}:{2:00}",
-                    (int)cncTime.TotalHours, (int)cncTime.Minutes, (int)cncTime.Seconds);
+                    (int)cncTime.TotalHours, cncTime.Minutes, cncTime.Seconds);
                     int resumeonrow = 15;
                     //for part times >1 
                     if (string.IsNullOrEmpty(globalvars.adet) || string.IsNullOrWhiteSpace(globalvars.adet))
@@ -659,7 +659,6 @@ namespace CNCReportPlus
                     // for 1 piece, 42 for 2. All five keys must exist in dlgitems or the lookup
                     // throws.
                     int qty = Convert.ToInt32(globalvars.adet);
-                    qty = Convert.ToInt32(qty);
 
                     double totalcost = Convert.ToDouble(globalvars.dlgitems["%CNC Maliyeti"]) +
                            Convert.ToDouble(globalvars.dlgitems["%Takım Maliyeti"]) +
@@ -685,7 +684,7 @@ namespace CNCReportPlus
                     }
 
                     string htmlcncmachiningtime = string.Format("{0:00}:{1:00}:{2:00}",
-                      (int)cncMachiningTime.TotalHours, (int)cncMachiningTime.Minutes, (int)cncMachiningTime.Seconds);
+                      (int)cncMachiningTime.TotalHours, cncMachiningTime.Minutes, cncMachiningTime.Seconds);
 
                     if (CNCReportPlus.Properties.Settings.Default.Language == "EN")
                     {
@@ -696,11 +695,11 @@ namespace CNCReportPlus
                         {
                             activeworksheet.Cell(23, 8).Value = "Total Time x " + globalvars.adet + ":";
                             activeworksheet.Cell(26, 8).Value = string.Format("{0:00}:{1:00}:{2:00}",
-                          (int)cncTotalTime.TotalHours, (int)cncTotalTime.Minutes, (int)cncTotalTime.Seconds);
+                          (int)cncTotalTime.TotalHours, cncTotalTime.Minutes, cncTotalTime.Seconds);
                         }
                         activeworksheet.Cell(resumeonrow, startcol).Value = "Total Time:";
                         activeworksheet.Cell(resumeonrow, startcol + 1).Value = string.Format("{0} hours, {1} minutes, {2} seconds",
-                              (int)cncMachiningTime.TotalHours, (int)cncMachiningTime.Minutes, (int)cncMachiningTime.Seconds);
+                              (int)cncMachiningTime.TotalHours, cncMachiningTime.Minutes, cncMachiningTime.Seconds);
                     }
                     else
                     {
@@ -708,12 +707,12 @@ namespace CNCReportPlus
                         if (checkBox_MaliyetRaporu.Checked == true)
                         {
                             activeworksheet.Cell(26, 8).Value = string.Format("{0:00}:{1:00}:{2:00}",
-                          (int)cncTotalTime.TotalHours, (int)cncTotalTime.Minutes, (int)cncTotalTime.Seconds);
+                          (int)cncTotalTime.TotalHours, cncTotalTime.Minutes, cncTotalTime.Seconds);
                         }
 
                         activeworksheet.Cell(resumeonrow, startcol).Value = "Toplam Süre:";
                         activeworksheet.Cell(resumeonrow, startcol + 1).Value = string.Format("{0} saat, {1} dakika, {2} saniye",
-                              (int)cncMachiningTime.TotalHours, (int)cncMachiningTime.Minutes, (int)cncMachiningTime.Seconds);
+                              (int)cncMachiningTime.TotalHours, cncMachiningTime.Minutes, cncMachiningTime.Seconds);
                     }
                     if (checkBox_MaliyetRaporu.Checked == true)
                     {
@@ -784,8 +783,8 @@ namespace CNCReportPlus
                             bruttext = textbox_brutmaas.Text; mesailimittext = textbox_aylikmesai.Text;
                             // Salary and monthly hours are shown only when both parse and are
                             // nonzero; otherwise both cells are left empty.
-                            if (!double.TryParse(bruttext.Trim(), out var val1) || val1 == 0 ||
-                            !double.TryParse(mesailimittext.Trim(), out var val2) || val2 == 0)
+                            if (!double.TryParse(bruttext.Trim(), out var brutmaas) || brutmaas == 0 ||
+                            !double.TryParse(mesailimittext.Trim(), out var aylikmesai) || aylikmesai == 0)
                             { bruttext = ""; mesailimittext = ""; }
 
                             double myval;
@@ -896,7 +895,7 @@ namespace CNCReportPlus
 
         public static Image resizeImage(Image imgToResize, Size size)
         {
-            return (Image)(new Bitmap(imgToResize, size));
+            return new Bitmap(imgToResize, size);
         }
 
         /// <summary>
@@ -904,8 +903,7 @@ namespace CNCReportPlus
         /// </summary>
         public static string datetimestring()
         {
-            string datestring = "__" + DateTime.Now.ToString("yyyyMMddHHmmss");
-            return datestring;
+            return "__" + DateTime.Now.ToString("yyyyMMddHHmmss");
         }
         
         /// <summary>

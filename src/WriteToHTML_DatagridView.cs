@@ -162,10 +162,10 @@ namespace CNCReportPlus
                 // labels.
                 if (key[0] == '%')
                 {
-                    int bceksi=-3;
+                    int rowoffset=-3;
                     if (key.Contains("%Takım Maliyeti") || key.Contains("%Malzeme Maliyeti") || key.Contains("%Elektrik Maliyeti") || key.Contains("%İşçilik Bedeli"))
                     {
-                        bceksi = bceksi + 3;
+                        rowoffset = rowoffset + 3;
                     }
                     key = key.Remove(0, 1);
 
@@ -206,7 +206,6 @@ namespace CNCReportPlus
                     if (String.IsNullOrEmpty(globalvars.adet) || String.IsNullOrWhiteSpace(globalvars.adet))
                     { globalvars.adet = "1"; }
                     int adet = (Convert.ToInt32(globalvars.adet));
-                    adet = Convert.ToInt32(adet);
 
                     double
                         valuetakimMaliyeti = 0,
@@ -242,8 +241,8 @@ namespace CNCReportPlus
                     // Waiting and setup values are added as minutes: "01:10:00" with 5 and 15
                     // gives 1 h 30 min.
                     double totalminutes = int.Parse(value.Split(':')[1])+ double.Parse(globalvars.var_bekleme_maliyet.ToString()) + double.Parse(globalvars.var_hazirlik_maliyet.ToString());
-                    int tptalseconds = int.Parse(value.Split(':')[2]);
-                    TimeSpan total_time = TimeSpan.FromSeconds(totalhours * 3600 + totalminutes * 60 + tptalseconds);
+                    int totalseconds = int.Parse(value.Split(':')[2]);
+                    TimeSpan total_time = TimeSpan.FromSeconds(totalhours * 3600 + totalminutes * 60 + totalseconds);
                     // Toplam Mantık
                     if (total_time == time)
                     {
@@ -251,10 +250,10 @@ namespace CNCReportPlus
                     }
                     var total_result = string.Format("{0:00}:{1:00}:{2:00}", (int)total_time.TotalHours, total_time.Minutes, total_time.Seconds);
                     // Per-part time times part count, e.g. 00:30:00 x 5 gives 02:30:00.
-                    TimeSpan ayditayde = TimeSpan.FromSeconds(total_time.TotalSeconds * adet);
+                    TimeSpan total_time_adet = TimeSpan.FromSeconds(total_time.TotalSeconds * adet);
                     html_toplammaliyet2 = new KeyValuePair<string, string>("Toplam Maliyet x " + globalvars.adet + ":", total.ToString());
                     
-                    html_toplamsure2 = new KeyValuePair<string, string>("Toplam Süre x " + globalvars.adet + ":", string.Format("{0:00}:{1:00}:{2:00}", (int)ayditayde.TotalHours, ayditayde.Minutes, ayditayde.Seconds));
+                    html_toplamsure2 = new KeyValuePair<string, string>("Toplam Süre x " + globalvars.adet + ":", string.Format("{0:00}:{1:00}:{2:00}", (int)total_time_adet.TotalHours, total_time_adet.Minutes, total_time_adet.Seconds));
                     
                     html_toplamsure = new KeyValuePair<string, string>("Toplam Süre:", total_result);
                     
@@ -346,7 +345,7 @@ namespace CNCReportPlus
 
         public static System.Drawing.Image resizeImage(System.Drawing.Image imgToResize, System.Drawing.Size size)
         {
-            return (System.Drawing.Image)(new System.Drawing.Bitmap(imgToResize, size));
+            return new System.Drawing.Bitmap(imgToResize, size);
         }
 
         public static string datetimestring()

@@ -96,11 +96,11 @@ namespace CNCReportPlus
             }
             // One blank pair is always added, then more until dime is as long as
             // html_maliyet_listesi. That makes the last three rows of the info table line up with
-            // the three time rows written below. If dime is already longer, kk is negative and the
+            // the three time rows written below. If dime is already longer, padding_count is negative and the
             // loop adds nothing.
             dime.Add(new KeyValuePair<string, string>(" ", " "));
-            int kk = globalvars.html_maliyet_listesi.Count - dime.Count;
-            for (int i = 0; i < kk; i++)
+            int padding_count = globalvars.html_maliyet_listesi.Count - dime.Count;
+            for (int i = 0; i < padding_count; i++)
             {
                 dime.Add(new KeyValuePair<string, string>(" ", " "));
             }
@@ -196,10 +196,10 @@ namespace CNCReportPlus
 
                 if (i7 < dime.Count)
                 {
-                    string var1copy = "";
+                    string key_label = "";
                     if (!string.IsNullOrWhiteSpace(dime[i7].Key))
                     {
-                        var1copy = dime[i7].Key + ":";
+                        key_label = dime[i7].Key + ":";
                     }
                     // The last three rows of dime are always the cycle time, stop time and total
                     // time, in that order. These are the blank padding rows added after the dialog
@@ -210,10 +210,10 @@ namespace CNCReportPlus
                         // h shows, for example, 26 hours instead of 1 day 2 hours. For instance,
                         // 93,784 s gives 26 h 3 min 4 s.
                         var timespan = TimeSpan.FromSeconds(globalvars.timeINT);
-                        var value1 = string.Format(translate_Lang.translate_to_English("{0} saat, {1} dakika, {2} saniye"), (timespan.Days * 24) + timespan.Hours, timespan.Minutes, timespan.Seconds);
+                        var cycle_time_text = string.Format(translate_Lang.translate_to_English("{0} saat, {1} dakika, {2} saniye"), (timespan.Days * 24) + timespan.Hours, timespan.Minutes, timespan.Seconds);
                         html += "<th style='text-align:left; border-left:1px solid #000000;border-top:1px solid #000000 ; white-space: nowrap; vertical-align:bottom; height:0px;'>" + translate_Lang.translate_to_English("CNC İşleme Süresi") + ":</th>";
                         html += "<th colspan='" + colmax + "' style=';font-weight:normal;border-right:1px solid #000000 ;" +
-                            "border-top:1px solid #000000 ;  text-align:left; vertical-align:bottom; '>" + value1 + "</th>";
+                            "border-top:1px solid #000000 ;  text-align:left; vertical-align:bottom; '>" + cycle_time_text + "</th>";
                     }
                     else if (i7 == dime.Count - 2)
                     {
@@ -248,7 +248,7 @@ namespace CNCReportPlus
                             i7++;
                             continue;
                         }
-                        html += "<th style='text-align:left; border-left:1px solid #000000; white-space: nowrap; vertical-align:top;'>" + var1copy + "</th>";
+                        html += "<th style='text-align:left; border-left:1px solid #000000; white-space: nowrap; vertical-align:top;'>" + key_label + "</th>";
                         html += "<th colspan='" + colmax + "' style=';font-weight:normal;border-right:1px solid #000000 ;" + " text-align:left; vertical-align:top; '>" + dime[i7].Value + "</th>";
                     }
                 }
@@ -402,8 +402,8 @@ namespace CNCReportPlus
                 html += "<td style='font-weight:normal; text-align:right; border-top: hidden;'>" + Properties.Settings.Default.Currency +
                     globalvars.html_maliyet_listesi.First(item => item.Key == "Hazırlık Maliyeti:").Value; ;
                 html += "</td>";
-                double.TryParse(textbox_mass.Text, out var safji);
-                html += "<td style='font-weight:normal; text-align:right;border-top: hidden; '>" + Math.Round(safji, 3, MidpointRounding.AwayFromZero) + " " + translate_Lang.translate_to_English("kg") + "</td>";
+                double.TryParse(textbox_mass.Text, out var kutle);
+                html += "<td style='font-weight:normal; text-align:right;border-top: hidden; '>" + Math.Round(kutle, 3, MidpointRounding.AwayFromZero) + " " + translate_Lang.translate_to_English("kg") + "</td>";
 
                 // Effective consumption assumes 30% of rated power is a base load and the other
                 // 70% is scaled by the power coefficient, over the cycle time in hours. Example:
@@ -411,8 +411,8 @@ namespace CNCReportPlus
                 // fields above, an empty power or coefficient box counts as 0.
                 double.TryParse(textbox_harcama.Text, out var harcama);
                 double.TryParse(textbox_ekatsayi.Text, out var ekatsayi);
-                var kuyumluk = ((harcama * 0.30) + (0.70 * harcama * ekatsayi)) * (OperationsManager.CalcCycleTime(false) / 3600);
-                html += "<td style='font-weight:normal; text-align:right;border-top: hidden; '>" + Math.Round(kuyumluk, 3) + " kWh</td>";
+                var etkin_tuketim = ((harcama * 0.30) + (0.70 * harcama * ekatsayi)) * (OperationsManager.CalcCycleTime(false) / 3600);
+                html += "<td style='font-weight:normal; text-align:right;border-top: hidden; '>" + Math.Round(etkin_tuketim, 3) + " kWh</td>";
                 if (string.IsNullOrEmpty(textbox_brutmaas.Text))
                 {
                     html += "<td style='font-weight:normal; text-align:center;border-top: hidden; '></td>";
@@ -505,33 +505,33 @@ namespace CNCReportPlus
             html += "<tr>";
             foreach (DataGridViewColumn column in datagridview.Columns)
             {
-                string autoffitstring = "";
+                string autofitstring = "";
                 if (autofit)
                 {
-                    autoffitstring = "border-right:1px solid black;";
+                    autofitstring = "border-right:1px solid black;";
                 }
                 else
                 {
-                    autoffitstring = "width:120px;min-width:120px;";
+                    autofitstring = "width:120px;min-width:120px;";
                 }
 
                 if (column.HeaderText == "TOOLIMAGE")
                 {
                     if (Properties.Settings.Default.cb_toolpreviews)
                     {
-                        html += "<th style='" + autoffitstring + "height:41px;border-bottom: 1px solid #000000;border-top: 1px solid #000000;'>" + translate_Lang.translate_to_English("Takım") + "</th>";
+                        html += "<th style='" + autofitstring + "height:41px;border-bottom: 1px solid #000000;border-top: 1px solid #000000;'>" + translate_Lang.translate_to_English("Takım") + "</th>";
                     }
                 }
                 else if (column.HeaderText == "Takım Yolu")
                 {
                     if (images_on)
                     {
-                        html += "<th style='" + autoffitstring + "height:41px;border-left:1px solid black; border-bottom: 1px solid #000000;border-top: 1px solid #000000;'>" + translate_Lang.translate_to_English("Takım Yolu") + "</th>";
+                        html += "<th style='" + autofitstring + "height:41px;border-left:1px solid black; border-bottom: 1px solid #000000;border-top: 1px solid #000000;'>" + translate_Lang.translate_to_English("Takım Yolu") + "</th>";
                     }
                 }
                 else
                 {
-                    html += "<th style='" + autoffitstring + "height:41px; border-bottom: 1px solid #000000;border-top: 1px solid #000000;'>" + translate_Lang.translate_to_English(column.HeaderText) + "</th>";
+                    html += "<th style='" + autofitstring + "height:41px; border-bottom: 1px solid #000000;border-top: 1px solid #000000;'>" + translate_Lang.translate_to_English(column.HeaderText) + "</th>";
                 }
             }
             html += "</tr>";
@@ -636,15 +636,15 @@ namespace CNCReportPlus
             {
                 ConvertHtmlPDF convert = new ConvertHtmlPDF();
                 string reportoutputfolder = Path.GetDirectoryName(html_file_path);
-                string path2 = Path.GetFileNameWithoutExtension(html_file_path) + ".pdf";
+                string pdf_file_name = Path.GetFileNameWithoutExtension(html_file_path) + ".pdf";
                 if (autolandscape)
                 {
                     string htmlpdfreplace = html.Replace("<br>PDF_Format_Checked__</br>", "<br></br>");
-                    convert.ConvertHtmltoPdf(htmlpdfreplace, reportoutputfolder + "\\" + path2);
+                    convert.ConvertHtmltoPdf(htmlpdfreplace, reportoutputfolder + "\\" + pdf_file_name);
                 }
                 else
                 {
-                    convert.ConvertHtmltoPdf(html, reportoutputfolder + "\\" + path2);
+                    convert.ConvertHtmltoPdf(html, reportoutputfolder + "\\" + pdf_file_name);
                 }
             }
         }

@@ -22,10 +22,10 @@ namespace CNCReportPlus
         /// </summary>
         private string copy_images_to_root(string file_to_copy, string file_target_path)
         {
-            string summary_file_path = Path.GetDirectoryName(file_target_path);
+            string report_directory = Path.GetDirectoryName(file_target_path);
             string report_file_name;
             report_file_name = Path.GetFileNameWithoutExtension(file_target_path);
-            string target_file_directory = summary_file_path + "\\images_" + report_file_name;
+            string target_file_directory = report_directory + "\\images_" + report_file_name;
             // CreateDirectory does nothing if the folder already exists, so this can run once per
             // image.
             Directory.CreateDirectory(target_file_directory);
@@ -41,8 +41,8 @@ namespace CNCReportPlus
             {
                 report_font_size = 9;
             }
-            string dosya_yolu1 = "";
-            string dosya_yolu2 = "";
+            string dosya_yolu_etiket = "";
+            string dosya_yolu = "";
             string report_file_name = Path.GetFileNameWithoutExtension(html_file_path);
             List<KeyValuePair<string, string>> temp_report_list = new List<KeyValuePair<string, string>>();
             // Only dialog entries whose second character is '_' go into the report, so every key
@@ -55,8 +55,8 @@ namespace CNCReportPlus
                     // its own full-width row after the cost rows.
                     if (item.Key.Contains("MC-Dosya Yolu"))
                     {
-                        dosya_yolu1 = item.Key.Remove(0, 2);
-                        dosya_yolu2 = item.Value;
+                        dosya_yolu_etiket = item.Key.Remove(0, 2);
+                        dosya_yolu = item.Value;
                         continue;
                     }
                     temp_report_list.Add(new KeyValuePair<string, string>(item.Key.Remove(0, 2), item.Value));
@@ -329,18 +329,18 @@ namespace CNCReportPlus
             }
 
             // The label gets a colon only when it is non-empty. Both tests are true exactly when
-            // dosya_yolu1 has at least one character.
-            string temp_report_list_empty = (!string.IsNullOrEmpty(dosya_yolu1) || !string.IsNullOrWhiteSpace(dosya_yolu1)) ? ":" : "";
+            // dosya_yolu_etiket has at least one character.
+            string dosya_yolu_colon = (!string.IsNullOrEmpty(dosya_yolu_etiket) || !string.IsNullOrWhiteSpace(dosya_yolu_etiket)) ? ":" : "";
             html_string += "<th style='" +
                 "text-align:left; height:14px;  " +
-                "'>" + dosya_yolu1 + temp_report_list_empty +
+                "'>" + dosya_yolu_etiket + dosya_yolu_colon +
                 "</th>";
             // colspan 7 plus the label cell gives the eight columns of the header table.
             html_string += "<th colspan='7' style='" +
               "font-weight:normal;" +
                 "text-align:left;" +
                 " height:14px;  " +
-                "'>" + dosya_yolu2 +
+                "'>" + dosya_yolu +
                 "</th>";
             html_string += "</tr>";
 

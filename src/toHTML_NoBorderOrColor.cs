@@ -21,18 +21,18 @@ namespace CNCReportPlus
         /// </summary>
         private string copy_images_to_root(string file_to_copy, string file_target_path)
         {
-            string summary_file_path = Path.GetDirectoryName(file_target_path);
+            string report_directory = Path.GetDirectoryName(file_target_path);
             string report_file_name;
             report_file_name = Path.GetFileNameWithoutExtension(file_target_path);
-            string target_file_directory = summary_file_path + "\\images_" + report_file_name;
+            string target_file_directory = report_directory + "\\images_" + report_file_name;
             Directory.CreateDirectory(target_file_directory);
             File.Copy(file_to_copy, target_file_directory + "\\" + Path.GetFileName(file_to_copy), true);
             return target_file_directory + "\\" + Path.GetFileName(file_to_copy);
         }
         public void from_datagridview(DataGridView datagridview, string html_file_path)
         {
-            string dosya_yolu1 = "";
-            string dosya_yolu2 = "";
+            string dosya_yolu_etiket = "";
+            string dosya_yolu = "";
             string report_file_name = Path.GetFileNameWithoutExtension(html_file_path);
             List<KeyValuePair<string, string>> temp_report_list = new List<KeyValuePair<string, string>>();
             foreach (KeyValuePair<string, string> item in globalvars.dlgitems)
@@ -45,8 +45,8 @@ namespace CNCReportPlus
                     // cost rows.
                     if (item.Key.Contains("MC-Dosya Yolu"))
                     {
-                        dosya_yolu1 = item.Key.Remove(0, 2);
-                        dosya_yolu2 = item.Value;
+                        dosya_yolu_etiket = item.Key.Remove(0, 2);
+                        dosya_yolu = item.Value;
                         continue;
                     }
                     temp_report_list.Add(new KeyValuePair<string, string>(item.Key.Remove(0, 2), item.Value));
@@ -304,17 +304,17 @@ namespace CNCReportPlus
             }
 
             // A colon is added only when the path label is non-empty.
-            string temp_report_list_empty = (!string.IsNullOrEmpty(dosya_yolu1) || !string.IsNullOrWhiteSpace(dosya_yolu1)) ? ":" : "";
+            string dosya_yolu_colon = (!string.IsNullOrEmpty(dosya_yolu_etiket) || !string.IsNullOrWhiteSpace(dosya_yolu_etiket)) ? ":" : "";
 
             html_string += "<th style='" +
                 "text-align:left; height:14px;  " +
-                "'>" + dosya_yolu1 + temp_report_list_empty +
+                "'>" + dosya_yolu_etiket + dosya_yolu_colon +
                 "</th>";
             html_string += "<th colspan='7' style='" +
               "font-weight:normal;" +
                 "text-align:left;" +
                 " height:14px;  " +
-                "'>" + dosya_yolu2 +
+                "'>" + dosya_yolu +
                 "</th>";
             html_string += "</tr>";
 

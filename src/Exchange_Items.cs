@@ -181,10 +181,10 @@ namespace CNCReportPlus
             // Mono's grid would keep a removed column selected if it held the current cell.
             titles_datagridview_below.CurrentCell = null;
             // İkinci adımda, sütunları Name değerine göre siliyoruz
-            foreach (string headerText in columnsToRemoveNames)
+            foreach (string columnName in columnsToRemoveNames)
             {                    
                         // Removal is by name, so duplicate names remove the first match each time.
-                        titles_datagridview_below.Columns.Remove(headerText);
+                        titles_datagridview_below.Columns.Remove(columnName);
             }
         }
 

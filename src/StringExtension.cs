@@ -4,7 +4,7 @@ using System.Linq;
 namespace CNCReportPlus {
     public static class StringExtension {
         public static string addZero(this string input) {
-            var digists = "";
+            var digits = "";
             int decimalPoint = 3;
             // The configuration file is reread on every call, so a changed setting applies without
             // a restart.
@@ -14,12 +14,12 @@ namespace CNCReportPlus {
                     if (line.Contains(". Number of places after decimal")) {
                         // Takes the text after the first '?' on the matching line; if several
                         // lines match, the last one wins.
-                        digists = line.Split('?')[1].Trim();
+                        digits = line.Split('?')[1].Trim();
                     }
                 }
             }
             // Falls back to 3 places when the setting is absent or not an integer.
-            if (int.TryParse(digists, out int res)) {
+            if (int.TryParse(digits, out int res)) {
                 decimalPoint = res;
             }
             if (string.IsNullOrEmpty(input)) {

@@ -16,7 +16,7 @@ namespace CNCReportPlus
         /// Rebuilds the clone grid from the main grid's columns and cell values. The direction flag
         /// chooses whether headers are translated to or from English.
         /// </summary>
-        private void CopyAll(DataGridView mainDataGridView, DataGridView cloneDataGridView, bool toMAinView)
+        private void CopyAll(DataGridView mainDataGridView, DataGridView cloneDataGridView, bool toMainView)
         {
 
 
@@ -49,7 +49,7 @@ namespace CNCReportPlus
                 // Mono's Clone shares the source column's header cell, so the copy gets its own.
                 cloneDataGridView.Columns[colIndex].HeaderCell = new DataGridViewColumnHeaderCell();
 
-                if (!toMAinView)
+                if (!toMainView)
                 {
                     cloneDataGridView.Columns[colIndex].HeaderText = translate_Lang.translate_to_English(columns[i].HeaderText);
                 }
@@ -88,7 +88,7 @@ namespace CNCReportPlus
         /// Replaces the target list's items with translated copies of the main list's item texts.
         /// Only the text is carried over.
         /// </summary>
-        public void copyListView(ListView mainList, ListView targetList, bool toMAinView)
+        public void copyListView(ListView mainList, ListView targetList, bool toMainView)
         {
             // Update is suspended so the clear-and-refill does not redraw after every item.
             targetList.BeginUpdate();
@@ -99,7 +99,7 @@ namespace CNCReportPlus
                 ListViewItem list = new ListViewItem();
                 list.Text = itemList.Text;
 
-                if (!toMAinView)
+                if (!toMainView)
                 {
                     list.Text = translate_Lang.translate_to_English(list.Text);
                 }
@@ -154,11 +154,11 @@ namespace CNCReportPlus
             {
                 // A recursive search lets a top-level control here match a nested control of the
                 // same name in the source form.
-                Control[] sourceControlss = sourceForm.Controls.Find(control.Name, true);
+                Control[] sourceControls = sourceForm.Controls.Find(control.Name, true);
                 // Aynı isimdeki kontrolleri kaynak formda bul
-                if (sourceControlss.Length > 0)
+                if (sourceControls.Length > 0)
                 {
-                    Control sourceControl = sourceControlss[0];
+                    Control sourceControl = sourceControls[0];
 
                     // Reflection checks for the property on the runtime type before copying it.
                     if (HasProperty(control, "Text"))
@@ -227,17 +227,17 @@ namespace CNCReportPlus
                     // Aynı isimdeki kontrolü kaynak formda bul
                     if (targetForm.Controls.Find(control.Name, true).Length > 0)
                     {
-                        Control equlecontrol = targetForm.Controls.Find(control.Name, true).First();
-                        equlecontrol.Text = control.Text;
-                        equlecontrol.Enabled = control.Enabled;
+                        Control targetControl = targetForm.Controls.Find(control.Name, true).First();
+                        targetControl.Text = control.Text;
+                        targetControl.Enabled = control.Enabled;
                         if (control is CheckBox)
                         {
-                            ((CheckBox)equlecontrol).Checked = ((CheckBox)control).Checked;
+                            ((CheckBox)targetControl).Checked = ((CheckBox)control).Checked;
                         }                       
                         else if (control is TextBox)
                         {
-                            ((TextBox)equlecontrol).TextAlign = ((TextBox)control).TextAlign;
-                            ((TextBox)equlecontrol).ReadOnly = ((TextBox)control).ReadOnly;
+                            ((TextBox)targetControl).TextAlign = ((TextBox)control).TextAlign;
+                            ((TextBox)targetControl).ReadOnly = ((TextBox)control).ReadOnly;
                         }
                     }
                 }
@@ -248,8 +248,8 @@ namespace CNCReportPlus
             {
                 // A top-level control of the source form with no same-named control in MainView is
                 // skipped.
-                Control equlecontrol = targetForm.Controls.Find(control.Name, true).FirstOrDefault();
-                if (equlecontrol == null)
+                Control targetControl = targetForm.Controls.Find(control.Name, true).FirstOrDefault();
+                if (targetControl == null)
                 {
                     continue;
                 }
@@ -257,44 +257,44 @@ namespace CNCReportPlus
                 // Aynı isimdeki kontrolleri kaynak formda bul
                 Control sourceControl = sourceForm.Controls.Find(control.Name, true)[0];
 
-                if (HasProperty(equlecontrol, "Text"))
+                if (HasProperty(targetControl, "Text"))
                 {
-                    equlecontrol.Text = sourceControl.Text;//Eğer "Text" özelliği varsa işlem yap
+                    targetControl.Text = sourceControl.Text;//Eğer "Text" özelliği varsa işlem yap
                 }
 
-                if (HasProperty(equlecontrol, "Enabled"))
+                if (HasProperty(targetControl, "Enabled"))
                 {
-                    equlecontrol.Enabled = sourceControl.Enabled;//Eğer "Enabled" özelliği varsa işlem yap
+                    targetControl.Enabled = sourceControl.Enabled;//Eğer "Enabled" özelliği varsa işlem yap
                 }
-                if (equlecontrol is CheckBox)
+                if (targetControl is CheckBox)
                 {
-                    ((CheckBox)equlecontrol).Checked = ((CheckBox)sourceControl).Checked;
+                    ((CheckBox)targetControl).Checked = ((CheckBox)sourceControl).Checked;
                 }
-                else if (equlecontrol is TextBox)
+                else if (targetControl is TextBox)
                 {
-                    ((TextBox)equlecontrol).TextAlign = ((TextBox)sourceControl).TextAlign;
-                    ((TextBox)equlecontrol).ReadOnly = ((TextBox)sourceControl).ReadOnly;
+                    ((TextBox)targetControl).TextAlign = ((TextBox)sourceControl).TextAlign;
+                    ((TextBox)targetControl).ReadOnly = ((TextBox)sourceControl).ReadOnly;
                 }
-                else if (equlecontrol is TrackBar)
+                else if (targetControl is TrackBar)
                 {
-                    ((TrackBar)equlecontrol).Value = ((TrackBar)sourceControl).Value;
+                    ((TrackBar)targetControl).Value = ((TrackBar)sourceControl).Value;
                 }
-                else if (equlecontrol is ComboBox)
+                else if (targetControl is ComboBox)
                 {
-                    ((ComboBox)equlecontrol).Items.Clear();
-                    ((ComboBox)equlecontrol).Text = ((ComboBox)sourceControl).Text;
-                    ((ComboBox)equlecontrol).Items.AddRange(((ComboBox)sourceControl).Items.Cast<object>().ToArray());
-                    ((ComboBox)equlecontrol).SelectedItem = ((ComboBox)sourceControl).SelectedItem; 
+                    ((ComboBox)targetControl).Items.Clear();
+                    ((ComboBox)targetControl).Text = ((ComboBox)sourceControl).Text;
+                    ((ComboBox)targetControl).Items.AddRange(((ComboBox)sourceControl).Items.Cast<object>().ToArray());
+                    ((ComboBox)targetControl).SelectedItem = ((ComboBox)sourceControl).SelectedItem; 
                 }
-                else if (equlecontrol is DataGridView)
+                else if (targetControl is DataGridView)
                 {
                     // Passing true makes grid headers translate from English back into the main
                     // form's language.
-                    CopyAll((DataGridView)sourceControl, (DataGridView)equlecontrol, true);
+                    CopyAll((DataGridView)sourceControl, (DataGridView)targetControl, true);
                 }
-                else if (equlecontrol is ListView)
+                else if (targetControl is ListView)
                 {
-                    copyListView((ListView)sourceControl, (ListView)equlecontrol, true);
+                    copyListView((ListView)sourceControl, (ListView)targetControl, true);
                 }
             }        
         }

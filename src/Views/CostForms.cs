@@ -23,7 +23,7 @@ namespace CNCReportPlus.Views
       private Button button_consp_delete;
       private DataGridViewTextBoxColumn MakineModeli;
       private DataGridViewTextBoxColumn MakineTuketimi;
-      private string formtype0 = "";
+      private string formType = "";
       private string userdir = Mastercam.IO.SettingsManager.UserDirectory;
       /// <summary>
       /// These two lookups run while the form is constructed, so "MainView" must already be open,
@@ -33,7 +33,7 @@ namespace CNCReportPlus.Views
       private TextBox M_textboxkatsayi = Application.OpenForms["MainView"].Controls["textBox_ekatsayi"] as TextBox;
       public MachineConsumptionList(string formType)
       {
-         this.formtype0 = formType;
+         this.formType = formType;
          this.InitializeComponent();
       }
 
@@ -44,7 +44,7 @@ namespace CNCReportPlus.Views
          this.read_data_from_file();
          // The coefficient-mode headers are set to their Turkish labels before the translation
          // below, so both modes are translated from the same language.
-         if (this.formtype0 == "tuketim")
+         if (this.formType == "tuketim")
          {
             this.Text = "Makine Güç Tüketimi Tablosu";
          }
@@ -65,7 +65,7 @@ namespace CNCReportPlus.Views
       {
          // Needs a selected row; the delete button never removes the last row, so one is normally
          // there.
-         if (this.formtype0 == "tuketim")
+         if (this.formType == "tuketim")
          {
             this.M_textboxharcama.Text = this.dataGridView1.SelectedRows[0].Cells[1].Value.ToString().Trim();
             string text = this.M_textboxharcama.Text;
@@ -97,7 +97,7 @@ namespace CNCReportPlus.Views
          if (this.dataGridView1.Rows.Count > 1)
          {
             foreach (DataGridViewRow selectedRow in (BaseCollection)this.dataGridView1.SelectedRows)
-               this.dataGridView1.Rows.Remove((DataGridViewRow)selectedRow);
+               this.dataGridView1.Rows.Remove(selectedRow);
          }
          this.dataGridView1.Refresh();
       }
@@ -106,19 +106,19 @@ namespace CNCReportPlus.Views
       {
          // The new row goes on top as row 0 with a blank name, then gets a default name and value
          // "0" and opens for editing.
-         this.dataGridView1.Rows.Insert(0, new object[1]{ (object) ""});
-         int index1 = this.dataGridView1.Rows[0].Index;
-         this.dataGridView1.CurrentCell = this.dataGridView1.Rows[index1].Cells[0];
+         this.dataGridView1.Rows.Insert(0, new object[1]{ ""});
+         int index = this.dataGridView1.Rows[0].Index;
+         this.dataGridView1.CurrentCell = this.dataGridView1.Rows[index].Cells[0];
          string str = "Yeni Makine";
-         if (this.formtype0 != "tuketim")
+         if (this.formType != "tuketim")
             str = "Yeni İşleme Türü";
-         if (this.dataGridView1.Rows[index1].Cells[0].Value.ToString() == "")
-            this.dataGridView1.Rows[index1].Cells[0].Value = (object) str;
-         this.dataGridView1.Rows[index1].Cells[1].Value = (object) "0";
-         if (string.IsNullOrEmpty(this.dataGridView1.Rows[index1].Cells[0].Value.ToString()) || string.IsNullOrWhiteSpace(this.dataGridView1.Rows[index1].Cells[0].Value.ToString()))
-            this.dataGridView1.Rows[index1].Cells[0].Selected = true;
+         if (this.dataGridView1.Rows[index].Cells[0].Value.ToString() == "")
+            this.dataGridView1.Rows[index].Cells[0].Value = str;
+         this.dataGridView1.Rows[index].Cells[1].Value = "0";
+         if (string.IsNullOrEmpty(this.dataGridView1.Rows[index].Cells[0].Value.ToString()) || string.IsNullOrWhiteSpace(this.dataGridView1.Rows[index].Cells[0].Value.ToString()))
+            this.dataGridView1.Rows[index].Cells[0].Selected = true;
          else
-            this.dataGridView1.Rows[index1].Cells[0].Selected = true;
+            this.dataGridView1.Rows[index].Cells[0].Selected = true;
          this.dataGridView1.BeginEdit(true);
       }
 
@@ -126,7 +126,7 @@ namespace CNCReportPlus.Views
       {
          // Any form type other than "tuketim" reads and writes the coefficient file.
          string path2 = "coefficients.dat";
-         if (this.formtype0 == "tuketim")
+         if (this.formType == "tuketim")
             path2 = "pconsumption.dat";
          // The file is overwritten. Each cell goes on its own line, row by row, so a row becomes a
          // name line followed by a value line. The folder name is appended to UserDirectory with
@@ -144,7 +144,7 @@ namespace CNCReportPlus.Views
       private void read_data_from_file()
       {
          string path2 = "coefficients.dat";
-         if (this.formtype0 == "tuketim")
+         if (this.formType == "tuketim")
             path2 = "pconsumption.dat";
          // Reads the lines in pairs, name then value. A file with an odd number of lines makes the
          // second ReadLine return null, and Trim throws.
@@ -153,8 +153,8 @@ namespace CNCReportPlus.Views
             while (!streamReader.EndOfStream)
             {
                int index = this.dataGridView1.Rows.Add();
-               this.dataGridView1.Rows[index].Cells[0].Value = (object) streamReader.ReadLine().Trim();
-               this.dataGridView1.Rows[index].Cells[1].Value = (object) streamReader.ReadLine().Trim();
+               this.dataGridView1.Rows[index].Cells[0].Value = streamReader.ReadLine().Trim();
+               this.dataGridView1.Rows[index].Cells[1].Value = streamReader.ReadLine().Trim();
             }
             streamReader.Close();
             streamReader.Dispose();
@@ -274,7 +274,7 @@ namespace CNCReportPlus.Views
          foreach (DataGridViewRow row in this.dataGridView1.Rows)
          {
             if (row.Cells[0].Value.ToString() == globalvars.itemsDict[translate_Lang.translate_to_English("Malzeme")])
-               this.dataGridView1.Tag = (object)"ok";
+               this.dataGridView1.Tag = "ok";
          }
          // Sorts by density, highest first. Selecting row 0 afterwards requires the file to hold
          // at least one entry.
@@ -298,25 +298,25 @@ namespace CNCReportPlus.Views
 
       private void button1_Click(object sender, EventArgs e)
       {
-         this.dataGridView1.Rows.Insert(0, new object[1]{ (object) ""});
-         int index1 = this.dataGridView1.Rows[0].Index;
-         this.dataGridView1.CurrentCell = this.dataGridView1.Rows[index1].Cells[0];
+         this.dataGridView1.Rows.Insert(0, new object[1]{ ""});
+         int index = this.dataGridView1.Rows[0].Index;
+         this.dataGridView1.CurrentCell = this.dataGridView1.Rows[index].Cells[0];
          // The first row added while the current material is missing from the library takes that
          // material's name. Every later row is named "Yeni Malzeme".
          if (this.dataGridView1.Tag.ToString() != "ok")
          {
-            this.dataGridView1.Rows[index1].Cells[0].Value = (object) globalvars.itemsDict[translate_Lang.translate_to_English("Malzeme")];
-            this.dataGridView1.Tag = (object) "ok";
+            this.dataGridView1.Rows[index].Cells[0].Value = globalvars.itemsDict[translate_Lang.translate_to_English("Malzeme")];
+            this.dataGridView1.Tag = "ok";
          }
          else
-            this.dataGridView1.Rows[index1].Cells[0].Value = (object) translate_Lang.translate_to_English("Yeni Malzeme");
-         if (this.dataGridView1.Rows[index1].Cells[0].Value.ToString() == "")
-            this.dataGridView1.Rows[index1].Cells[0].Value = (object) " ";
-         this.dataGridView1.Rows[index1].Cells[1].Value = (object) "0";
-         if (string.IsNullOrEmpty(this.dataGridView1.Rows[index1].Cells[0].Value.ToString()) || string.IsNullOrWhiteSpace(this.dataGridView1.Rows[index1].Cells[0].Value.ToString()))
-            this.dataGridView1.Rows[index1].Cells[0].Selected = true;
+            this.dataGridView1.Rows[index].Cells[0].Value = translate_Lang.translate_to_English("Yeni Malzeme");
+         if (this.dataGridView1.Rows[index].Cells[0].Value.ToString() == "")
+            this.dataGridView1.Rows[index].Cells[0].Value = " ";
+         this.dataGridView1.Rows[index].Cells[1].Value = "0";
+         if (string.IsNullOrEmpty(this.dataGridView1.Rows[index].Cells[0].Value.ToString()) || string.IsNullOrWhiteSpace(this.dataGridView1.Rows[index].Cells[0].Value.ToString()))
+            this.dataGridView1.Rows[index].Cells[0].Selected = true;
          else
-            this.dataGridView1.Rows[index1].Cells[0].Selected = true;
+            this.dataGridView1.Rows[index].Cells[0].Selected = true;
          this.dataGridView1.BeginEdit(true);
       }
 
@@ -326,7 +326,7 @@ namespace CNCReportPlus.Views
          if (this.dataGridView1.Rows.Count > 1)
          {
             foreach (DataGridViewRow selectedRow in (BaseCollection)this.dataGridView1.SelectedRows)
-               this.dataGridView1.Rows.Remove((DataGridViewRow)selectedRow);
+               this.dataGridView1.Rows.Remove(selectedRow);
          }
          this.dataGridView1.Refresh();
       }
@@ -350,14 +350,14 @@ namespace CNCReportPlus.Views
             while (!streamReader.EndOfStream)
             {
                int index = this.dataGridView1.Rows.Add();
-               this.dataGridView1.Rows[index].Cells[0].Value = (object) streamReader.ReadLine().Trim();
+               this.dataGridView1.Rows[index].Cells[0].Value = streamReader.ReadLine().Trim();
                float result;
                // A density that does not parse as float is loaded as 0, so one bad entry does not
                // stop the load.
                if (float.TryParse(this.convertUnit(streamReader.ReadLine().Trim()), out result))
-                  this.dataGridView1.Rows[index].Cells[1].Value = (object) result;
+                  this.dataGridView1.Rows[index].Cells[1].Value = result;
                else
-                  this.dataGridView1.Rows[index].Cells[1].Value = (object) 0;
+                  this.dataGridView1.Rows[index].Cells[1].Value = 0;
             }
             streamReader.Close();
             streamReader.Dispose();
@@ -415,7 +415,7 @@ namespace CNCReportPlus.Views
          this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
          this.dataGridView1.Size = new Size(429, 374);
          this.dataGridView1.TabIndex = 0;
-         this.dataGridView1.Tag = (object)"empty";
+         this.dataGridView1.Tag = "empty";
          this.dataGridView1.CellLeave += new DataGridViewCellEventHandler(this.dataGridView1_CellLeave);
          this.dataGridView1.CellValueChanged += new DataGridViewCellEventHandler(this.dataGridView1_CellValueChanged);
          this.Column1.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;

@@ -24,11 +24,9 @@ namespace CNCReportPlus.Views
 			this.listView2.EndUpdate();
 			// Only direct children with a Tag get a tooltip. The Tag text is passed through
 			// translate_to_English first.
-			foreach (object obj in this.Controls)
+			foreach (Control control in this.Controls)
 			{
-				Control control = (Control)obj;
-				bool flag = control.Tag != null;
-				if (flag)
+				if (control.Tag != null)
 				{
 					new ToolTip
 					{
@@ -43,14 +41,12 @@ namespace CNCReportPlus.Views
 
 		private void ANYPropertychanged(Control control)
 		{
-			foreach (object obj in control.Controls)
+			foreach (Control child in control.Controls)
 			{
-				Control control2 = (Control)obj;
-				CheckBox checkBox = control2 as CheckBox;
+				CheckBox checkBox = child as CheckBox;
 				// Unnamed checkboxes are skipped, because the mirroring in tb_TextChanged matches
 				// controls by Name.
-				bool flag = checkBox != null && !string.IsNullOrWhiteSpace(control2.Name);
-				if (flag)
+				if (checkBox != null && !string.IsNullOrWhiteSpace(child.Name))
 				{
 					checkBox.CheckedChanged += this.tb_TextChanged;
 				}
@@ -62,8 +58,7 @@ namespace CNCReportPlus.Views
 			CheckBox checkBox = (CheckBox)sender;
 			// The search in MainView is recursive, so a same-named checkbox in a nested container
 			// also matches. Nothing happens if none is found.
-			bool flag = Application.OpenForms["MainView"].Controls.Find(checkBox.Name, true).Length != 0;
-			if (flag)
+			if (Application.OpenForms["MainView"].Controls.Find(checkBox.Name, true).Length != 0)
 			{
 				(Application.OpenForms["MainView"].Controls.Find(checkBox.Name, true).First<Control>() as CheckBox).Checked = checkBox.Checked;
 			}
@@ -87,14 +82,12 @@ namespace CNCReportPlus.Views
 		private void button2_Click(object sender, EventArgs e)
 		{
 			// Needs both a non-empty list and at least one selected item.
-			bool flag = this.listView2.Items.Count <= 0 || this.listView2.SelectedItems.Count <= 0;
-			if (!flag)
+			if (this.listView2.Items.Count > 0 && this.listView2.SelectedItems.Count > 0)
 			{
 				new Exchange_Items().toDataGridView(this.listView2, this.dataGridView2);
 				// With an empty combo box this sets -1, which clears the selection.
 				this.comboBox1.SelectedIndex = this.comboBox1.Items.Count - 1;
-				bool flag2 = this.listView2.SelectedItems.Count > 0;
-				if (flag2)
+				if (this.listView2.SelectedItems.Count > 0)
 				{
 					this.listView2.BeginUpdate();
 					this.listView2.SelectedItems[0].EnsureVisible();
@@ -115,8 +108,7 @@ namespace CNCReportPlus.Views
 
 		private void button3_Click(object sender, EventArgs e)
 		{
-			bool flag = this.dataGridView2.SelectedColumns.Count <= 0;
-			if (!flag)
+			if (this.dataGridView2.SelectedColumns.Count > 0)
 			{
 				new Exchange_Items().toDataListView(this.listView2, this.dataGridView2);
 				this.comboBox1.SelectedIndex = this.comboBox1.Items.Count - 1;
@@ -136,15 +128,12 @@ namespace CNCReportPlus.Views
 
 		private void button8_Click(object sender, EventArgs e)
 		{
-			bool flag = this.dataGridView2.Columns.GetFirstColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None) == null;
-			if (!flag)
+			if (this.dataGridView2.Columns.GetFirstColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None) != null)
 			{
 				List<DataGridViewColumn> list = new List<DataGridViewColumn>();
-				foreach (object obj in this.dataGridView2.SelectedColumns)
+				foreach (DataGridViewColumn dataGridViewColumn in this.dataGridView2.SelectedColumns)
 				{
-					DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)obj;
-					bool visible = dataGridViewColumn.Visible;
-					if (visible)
+					if (dataGridViewColumn.Visible)
 					{
 						list.Add(dataGridViewColumn);
 					}
@@ -156,8 +145,7 @@ namespace CNCReportPlus.Views
 				list = list.OrderBy((DataGridViewColumn c) => c.DisplayIndex).ToList<DataGridViewColumn>();
 				// If the block already touches the left edge, nothing moves. This keeps the
 				// selected columns together.
-				bool flag2 = !this.dataGridView2.Columns.GetFirstColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None).Selected;
-				if (flag2)
+				if (!this.dataGridView2.Columns.GetFirstColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None).Selected)
 				{
 					foreach (DataGridViewColumn dataGridViewColumn2 in list)
 					{
@@ -170,15 +158,12 @@ namespace CNCReportPlus.Views
 
 		private void button7_Click(object sender, EventArgs e)
 		{
-			bool flag = this.dataGridView2.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None) == null;
-			if (!flag)
+			if (this.dataGridView2.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None) != null)
 			{
 				List<DataGridViewColumn> list = new List<DataGridViewColumn>();
-				foreach (object obj in this.dataGridView2.SelectedColumns)
+				foreach (DataGridViewColumn dataGridViewColumn in this.dataGridView2.SelectedColumns)
 				{
-					DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)obj;
-					bool visible = dataGridViewColumn.Visible;
-					if (visible)
+					if (dataGridViewColumn.Visible)
 					{
 						list.Add(dataGridViewColumn);
 					}
@@ -186,8 +171,7 @@ namespace CNCReportPlus.Views
 				// This mirrors the left shift: the highest display index moves first, and nothing
 				// moves when the last visible column is selected.
 				list = list.OrderByDescending((DataGridViewColumn c) => c.DisplayIndex).ToList<DataGridViewColumn>();
-				bool flag2 = !this.dataGridView2.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None).Selected;
-				if (flag2)
+				if (!this.dataGridView2.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None).Selected)
 				{
 					foreach (DataGridViewColumn dataGridViewColumn2 in list)
 					{
@@ -204,26 +188,22 @@ namespace CNCReportPlus.Views
 
 		private void button1_Click(object sender, EventArgs e)
 		{
-			bool flag = !Directory.Exists(SettingsManager.UserDirectory + "Norsavik CNC\\Liste");
-			if (flag)
+			if (!Directory.Exists(SettingsManager.UserDirectory + "Norsavik CNC\\Liste"))
 			{
 				Directory.CreateDirectory(SettingsManager.UserDirectory + "Norsavik CNC\\Liste");
 			}
 			this.saveFileDialog1.InitialDirectory = SettingsManager.UserDirectory + "Norsavik CNC\\Liste";
-			bool flag2 = this.saveFileDialog1.ShowDialog() == DialogResult.OK;
-			if (flag2)
+			if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				using (StreamWriter streamWriter = new StreamWriter(this.saveFileDialog1.FileName))
 				{
 					// Writes visible columns in display order, one header per line, skipping blank
 					// headers. The loader reads lines back in the same order.
-					foreach (object obj in (from column in this.dataGridView2.Columns.Cast<DataGridViewColumn>()
+					foreach (DataGridViewColumn dataGridViewColumn in (from column in this.dataGridView2.Columns.Cast<DataGridViewColumn>()
 					where column.Visible
 					select column).OrderBy((DataGridViewColumn column) => column.DisplayIndex))
 					{
-						DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)obj;
-						bool flag3 = !string.IsNullOrEmpty(dataGridViewColumn.HeaderText) && !string.IsNullOrWhiteSpace(dataGridViewColumn.HeaderText);
-						if (flag3)
+						if (!string.IsNullOrEmpty(dataGridViewColumn.HeaderText) && !string.IsNullOrWhiteSpace(dataGridViewColumn.HeaderText))
 						{
 							streamWriter.WriteLine(dataGridViewColumn.HeaderText);
 						}
@@ -243,21 +223,18 @@ namespace CNCReportPlus.Views
 				','
 			}).Where((string item) => !string.IsNullOrEmpty(item)).ToList<string>();
 			List<string> list3 = list.Concat(list2).ToList<string>();
-			bool flag = !Directory.Exists(SettingsManager.UserDirectory + "Norsavik CNC\\Liste");
-			if (flag)
+			if (!Directory.Exists(SettingsManager.UserDirectory + "Norsavik CNC\\Liste"))
 			{
 				Directory.CreateDirectory(SettingsManager.UserDirectory + "Norsavik CNC\\Liste");
 			}
 			this.openFileDialog1.InitialDirectory = SettingsManager.UserDirectory + "Norsavik CNC\\Liste";
-			bool flag2 = this.openFileDialog1.ShowDialog() == DialogResult.OK;
-			if (flag2)
+			if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				// Sends every heading back to the list and clears all selections. After that, only
 				// headings named in the file get selected.
 				this.button5.PerformClick();
-				foreach (object obj in this.listView2.Items)
+				foreach (ListViewItem listViewItem in this.listView2.Items)
 				{
-					ListViewItem listViewItem = (ListViewItem)obj;
 					listViewItem.Selected = false;
 					listViewItem.Focused = false;
 				}
@@ -269,8 +246,7 @@ namespace CNCReportPlus.Views
 					// visited yet. Hidden columns are kept.
 					for (int i = this.dataGridView2.Columns.Count - 1; i >= 0; i--)
 					{
-						bool visible = this.dataGridView2.Columns[i].Visible;
-						if (visible)
+						if (this.dataGridView2.Columns[i].Visible)
 						{
 							this.dataGridView2.Columns.RemoveAt(i);
 						}
@@ -279,8 +255,7 @@ namespace CNCReportPlus.Views
 					while ((line = streamReader.ReadLine()) != null)
 					{
 						// Only the text before the first comma is used.
-						bool flag3 = line.Contains(",");
-						if (flag3)
+						if (line.Contains(","))
 						{
 							line = line.Split(new char[]
 							{
@@ -290,19 +265,16 @@ namespace CNCReportPlus.Views
 						// Outside English, lines are checked as written. In English they are
 						// translated back before being checked against the stored headings. Lines
 						// not found are skipped.
-						bool flag4 = !(Settings.Default.Language == "EN");
-						if (flag4)
+						if (Settings.Default.Language != "EN")
 						{
-							bool flag5 = list3.Contains(line);
-							if (!flag5)
+							if (!list3.Contains(line))
 							{
 								continue;
 							}
 						}
 						else
 						{
-							bool flag6 = !list3.Contains(translate_Lang.translate_from_English(line));
-							if (flag6)
+							if (!list3.Contains(translate_Lang.translate_from_English(line)))
 							{
 								continue;
 							}
@@ -333,8 +305,7 @@ namespace CNCReportPlus.Views
 						DataGridViewColumn dataGridViewColumn = (from c in list5
 						where c.HeaderText == item2
 						select c).FirstOrDefault<DataGridViewColumn>();
-						bool flag7 = dataGridViewColumn != null;
-						if (flag7)
+						if (dataGridViewColumn != null)
 						{
 							this.dataGridView2.Columns.Add(new DataGridViewTextBoxColumn
 							{
@@ -352,8 +323,7 @@ namespace CNCReportPlus.Views
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

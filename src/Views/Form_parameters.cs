@@ -214,15 +214,15 @@ namespace CNCReportPlus.Views
 
 		private void button4_Click(object sender, EventArgs e)
 		{
-			List<string> list = Settings.Default.listitems.ToString().Split(new char[]
+			List<string> listItems = Settings.Default.listitems.ToString().Split(new char[]
 			{
 				','
 			}).Where((string item) => !string.IsNullOrEmpty(item)).ToList<string>();
-			List<string> list2 = Settings.Default.datagridviewitems.ToString().Split(new char[]
+			List<string> gridItems = Settings.Default.datagridviewitems.ToString().Split(new char[]
 			{
 				','
 			}).Where((string item) => !string.IsNullOrEmpty(item)).ToList<string>();
-			List<string> list3 = list.Concat(list2).ToList<string>();
+			List<string> knownHeadings = listItems.Concat(gridItems).ToList<string>();
 			if (!Directory.Exists(SettingsManager.UserDirectory + "Norsavik CNC\\Liste"))
 			{
 				Directory.CreateDirectory(SettingsManager.UserDirectory + "Norsavik CNC\\Liste");
@@ -230,7 +230,7 @@ namespace CNCReportPlus.Views
 			this.openFileDialog1.InitialDirectory = SettingsManager.UserDirectory + "Norsavik CNC\\Liste";
 			if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
-				// Sends every heading back to the list and clears all selections. After that, only
+				// Sends every heading back to the listItems and clears all selections. After that, only
 				// headings named in the file get selected.
 				this.button5.PerformClick();
 				foreach (ListViewItem listViewItem in this.listView2.Items)
@@ -241,7 +241,7 @@ namespace CNCReportPlus.Views
 				this.listView2.Refresh();
 				using (StreamReader streamReader = new StreamReader(this.openFileDialog1.FileName))
 				{
-					List<string> list4 = new List<string>();
+					List<string> fileHeadings = new List<string>();
 					// Iterates backwards so RemoveAt does not shift indices that have not been
 					// visited yet. Hidden columns are kept.
 					for (int i = this.dataGridView2.Columns.Count - 1; i >= 0; i--)
@@ -267,43 +267,43 @@ namespace CNCReportPlus.Views
 						// not found are skipped.
 						if (Settings.Default.Language != "EN")
 						{
-							if (!list3.Contains(line))
+							if (!knownHeadings.Contains(line))
 							{
 								continue;
 							}
 						}
 						else
 						{
-							if (!list3.Contains(translate_Lang.translate_from_English(line)))
+							if (!knownHeadings.Contains(translate_Lang.translate_from_English(line)))
 							{
 								continue;
 							}
 						}
-						ListViewItem listViewItem2 = this.listView2.Items.Cast<ListViewItem>().FirstOrDefault((ListViewItem item0) => item0.Text == line && !string.IsNullOrEmpty(line));
-						// A stored heading that is not an item of the list is skipped as well.
-						if (listViewItem2 == null)
+						ListViewItem headingItem = this.listView2.Items.Cast<ListViewItem>().FirstOrDefault((ListViewItem item0) => item0.Text == line && !string.IsNullOrEmpty(line));
+						// A stored heading that is not an item of the listItems is skipped as well.
+						if (headingItem == null)
 						{
 							continue;
 						}
-						listViewItem2.Selected = true;
+						headingItem.Selected = true;
 						// The file order is recorded here, because button2 adds the selected items
-						// in list order.
-						list4.Add(listViewItem2.Text);
+						// in listItems order.
+						fileHeadings.Add(headingItem.Text);
 					}
 					this.button2.PerformClick();
 					// These columns are removed and then re-added in file order as new text
 					// columns. Headings with no matching column are dropped.
-					List<DataGridViewColumn> list5 = (from c in this.dataGridView2.Columns.Cast<DataGridViewColumn>()
+					List<DataGridViewColumn> visibleColumns = (from c in this.dataGridView2.Columns.Cast<DataGridViewColumn>()
 					where c.Visible
 					select c).ToList<DataGridViewColumn>();
-					foreach (DataGridViewColumn item in list5)
+					foreach (DataGridViewColumn item in visibleColumns)
 					{
 						this.dataGridView2.Columns.Remove(item);
 					}
-					foreach (string item2 in list4)
+					foreach (string heading in fileHeadings)
 					{
-						DataGridViewColumn dataGridViewColumn = (from c in list5
-						where c.HeaderText == item2
+						DataGridViewColumn dataGridViewColumn = (from c in visibleColumns
+						where c.HeaderText == heading
 						select c).FirstOrDefault<DataGridViewColumn>();
 						if (dataGridViewColumn != null)
 						{

@@ -394,7 +394,7 @@ namespace CNCReportPlus
             {
                 Settings.Default.datagridviewitems += "," + column.HeaderText;
             }
-            Settings.Default.tb_freetimecost = globalvars.fretimeCost;
+            Settings.Default.tb_freetimecost = globalvars.freetimeCost;
             Settings.Default.maliyet_saat = textBox1.Text;
             Settings.Default.rpxfilebox = exceltemplatebox.Text;
 

@@ -243,7 +243,7 @@ namespace CNCReportPlus
 
             // Copies the stored values into the shared globals as well, so other code reads the
             // same values the form shows.
-            globalvars.fretimeCost = Properties.Settings.Default.tb_freetimecost;
+            globalvars.freetimeCost = Properties.Settings.Default.tb_freetimecost;
             globalvars.adet = Properties.Settings.Default.adet;
             textBox_Adet.Text = globalvars.adet;
             (toolStrip1.Items["toolStripComboBox1"] as ToolStripComboBox).SelectedIndex = Properties.Settings.Default.cbs_toollist;

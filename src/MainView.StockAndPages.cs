@@ -232,7 +232,7 @@ namespace CNCReportPlus
     /// </summary>
     private double getStockDataVolume()
     {
-        double stock_size = 0;
+        double stock_volume = 0;
         int[] oplist = SearchManager.GetOperationIDs(false);
         List<int> machineList = new List<int>();
         foreach (int op in oplist)
@@ -261,10 +261,10 @@ namespace CNCReportPlus
             }
 
             // A group seen before keeps temp_vol at 0, so the running maximum is unchanged.
-            stock_size = temp_vol > stock_size ? temp_vol : stock_size;
+            stock_volume = temp_vol > stock_volume ? temp_vol : stock_volume;
 
         }
-        return stock_size;
+        return stock_volume;
     }
     /// <summary>
     /// Returns 0 when the cost report is off. Mill groups use machine-group stock, and other groups
@@ -407,9 +407,9 @@ namespace CNCReportPlus
 
         this.textBox_mass.Text = Math.Round(mass,3, MidpointRounding.AwayFromZero).ToString();
 
-        // Despite its name, massGlobal receives the displayed volume, parsed from text with the
+        // volumeGlobal receives the displayed volume, parsed from text with the
         // current culture.
-        globalvars.massGlobal = Convert.ToDouble(textBox_Volume.Text);
+        globalvars.volumeGlobal = Convert.ToDouble(textBox_Volume.Text);
     }
 
     private void textBox_hazirlik_KeyPress(object sender, KeyPressEventArgs e)

@@ -20,10 +20,10 @@ namespace CNCReportPlus
         public static string excelfilepath = "";
         public static string imagepath = "";
         public static string totaltime = "";
-        public static string fretimeCost = "";
+        public static string freetimeCost = "";
 
         public static double stockVolume;
-        public static double massGlobal;
+        public static double volumeGlobal;
         public static double hazirlik_cost;
         public static double bekleme_cost;
         public static double totalcost;

@@ -377,26 +377,25 @@ namespace CNCReportPlus
                         { X = 1, Y = 1 }).WithPlacement(ClosedXML.Excel.Drawings.XLPicturePlacement.Move);
                         var toolpathpicture = wrksht.AddPicture(dgv.Rows[i].Cells["IMAGE"].Value.ToString()).MoveTo(wrksht.Cell(i + 1 + start_cell_row, start_cell_col), new System.Drawing.Point()
                         { X = 1, Y = 1 }).WithPlacement(ClosedXML.Excel.Drawings.XLPicturePlacement.Move);
-                        // Scale factors here are named the opposite way to the columns they use:
                         // toolpicture (tool image) is sized to the column after the first, toolpathpicture (IMAGE)
                         // to the first column, each widened to 2 or 3 columns by image size.
-                        double modelcellwidth = wrksht.Column(start_cell_col + 1).Width/ toolpicture.Width * 7.26;
-                        double toolcellwidth = (wrksht.Column(start_cell_col).Width) / toolpathpicture.Width * 7.26;
+                        double toolscale = wrksht.Column(start_cell_col + 1).Width/ toolpicture.Width * 7.26;
+                        double toolpathscale = (wrksht.Column(start_cell_col).Width) / toolpathpicture.Width * 7.26;
                         if (imagecolsize > 1)
                         {
                             if (imagecolsize > 2)
                             {
-                                modelcellwidth = (wrksht.Column(start_cell_col + 3).Width + wrksht.Column(start_cell_col + 4).Width + wrksht.Column(start_cell_col + 5).Width) / toolpicture.Width * 7.26;
-                                toolcellwidth = (wrksht.Column(start_cell_col).Width + wrksht.Column(start_cell_col + 1).Width + wrksht.Column(start_cell_col + 2).Width) / toolpathpicture.Width * 7.26;
+                                toolscale = (wrksht.Column(start_cell_col + 3).Width + wrksht.Column(start_cell_col + 4).Width + wrksht.Column(start_cell_col + 5).Width) / toolpicture.Width * 7.26;
+                                toolpathscale = (wrksht.Column(start_cell_col).Width + wrksht.Column(start_cell_col + 1).Width + wrksht.Column(start_cell_col + 2).Width) / toolpathpicture.Width * 7.26;
                             }
                             else if (imagecolsize < 3)
                             {
-                                modelcellwidth = (wrksht.Column(start_cell_col + 2).Width + wrksht.Column(start_cell_col + 3).Width) / toolpicture.Width * 7.26;
-                                toolcellwidth = (wrksht.Column(start_cell_col).Width + wrksht.Column(start_cell_col + 1).Width) / toolpathpicture.Width * 7.26;
+                                toolscale = (wrksht.Column(start_cell_col + 2).Width + wrksht.Column(start_cell_col + 3).Width) / toolpicture.Width * 7.26;
+                                toolpathscale = (wrksht.Column(start_cell_col).Width + wrksht.Column(start_cell_col + 1).Width) / toolpathpicture.Width * 7.26;
                             }
                         }
-                        toolpicture.Scale(modelcellwidth, false);
-                        toolpathpicture.Scale(toolcellwidth, false);
+                        toolpicture.Scale(toolscale, false);
+                        toolpathpicture.Scale(toolpathscale, false);
                         wrksht.Row(i + 1 + start_cell_row).Height = toolpicture.Height *.76;
                         // Moves the IMAGE picture down to center it vertically in the row. Row
                         // height is in points and picture height in pixels, so the offset is
